@@ -49,11 +49,11 @@ namespace GEFUNCTIONS32
         public static string GetAppPath()
         {
             string strAppPath = Assembly.GetExecutingAssembly().Location;
-            int iFirstPos = strAppPath.LastIndexOf("\\");
+            int iFirstPos = strAppPath.LastIndexOf(Path.DirectorySeparatorChar);
 
             if (iFirstPos != -1)
             {
-                iFirstPos = strAppPath.Substring(0, iFirstPos - 1).LastIndexOf("\\");
+                iFirstPos = strAppPath.Substring(0, iFirstPos - 1).LastIndexOf(Path.DirectorySeparatorChar);
                 if (iFirstPos != -1)
                 {
                     return strAppPath.Substring(0, iFirstPos);
