@@ -1,6 +1,6 @@
 using System;
 
-namespace ns1
+namespace Google.KML
 {
 	/// <summary>
 	/// This class limits the value between -90 and +90.

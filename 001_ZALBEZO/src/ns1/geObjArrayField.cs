@@ -1,6 +1,6 @@
 using System.Xml;
 
-namespace ns1
+namespace Google.KML
 {
 	public class geObjArrayField : geSchemaField
 	{

@@ -1,4 +1,4 @@
-namespace ns1
+namespace Google.KML
 {
 	using System.Xml;
 
