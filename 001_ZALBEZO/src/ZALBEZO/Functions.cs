@@ -58,7 +58,7 @@ namespace ZALBEZO
 
             fileLoc = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
-            index = fileLoc.LastIndexOf("\\");
+            index = fileLoc.LastIndexOf(Path.DirectorySeparatorChar);
             // When there is no backslash in the location, an empty string is returned, and callers
             // then build paths from the root.
             if (index != -1)
@@ -306,7 +306,7 @@ namespace ZALBEZO
 
             Microsoft.Win32.RegistryKey data32Key = Microsoft.Win32.Registry.LocalMachine;
             data32Key = data32Key.OpenSubKey(@"HARDWARE\DESCRIPTION\System\CentralProcessor\0");
-            sInfo = sInfo + "\r\nCPU: " + (string)data32Key.GetValue("ProcessorNameString");
+            sInfo = sInfo + "\r\nCPU: " + (string)data32Key?.GetValue("ProcessorNameString");
             
             sInfo = sInfo + "\r\n" + Interface.MAINPRODUCTNAME + "Software License status: ";
             // An evaluation licence reports Demo. Otherwise the report says Authorized and adds
@@ -423,7 +423,7 @@ namespace ZALBEZO
             }
 
             BindingSource bs = new BindingSource();
-            datumDataSet6 dataGrids = new datumDataSet6();
+            GEFUNCTIONS32.datumDataSet6 dataGrids = new GEFUNCTIONS32.datumDataSet6();
             bs.DataSource = dataGrids;
             bs.Position = 0;
 
@@ -433,7 +433,7 @@ namespace ZALBEZO
             bsGrids.DataMember = "qryGrids";
             bsGrids.DataSource = bs;
 
-            ZALBEZO.datumDataSet6TableAdapters.qryGridsTableAdapter adpGrids = new ZALBEZO.datumDataSet6TableAdapters.qryGridsTableAdapter();
+            GEFUNCTIONS32.datumDataSet6TableAdapters.qryGridsTableAdapter adpGrids = new GEFUNCTIONS32.datumDataSet6TableAdapters.qryGridsTableAdapter();
 
             // The whole qryGrids query is loaded on every call, before the single lookup.
             adpGrids.Fill(dataGrids.qryGrids);
@@ -481,5 +481,378 @@ namespace ZALBEZO
             return ret;
         }
 
+
+        /// <summary>
+        /// One row per colour index, with three columns for red, green and blue.
+        /// </summary>
+        public static byte[,] RGBArray =
+        {
+            {  0,  0,  0 },
+            {255,  0,  0 },
+            {255,255,  0 },
+            {  0,255,  0 },
+            {  0,255,255 },
+            {  0,  0,255 },
+            {255,  0,255 },
+            {255,255,255 },
+            {128,128,128 },
+            {192,192,192 },
+            {255,0,0     },
+            {255,127,127 },
+            {204,0,0     },
+            {204,102,102 },
+            {153,0,0     },
+            {153,76,76},
+            {127,0,0     },
+            {127,63,63},
+            {76,0,0},
+            {76,38,38},
+            {255,63,0},
+            {255,159,127},
+            {204,51,0},
+            {204,127,102},
+            {153,38,0},
+            {153,95,76},
+            {127,31,0},
+            {127,79,63},
+            {79,19,0},
+            {76,47,38},
+            {255,127,0},
+            {255,191,127},
+            {204,102,0},
+            {204,153,102},
+            {153,76,0},
+            {153,114,76},
+            {127,63,0},
+            {127,95,63},
+            {76,38,0},
+            {76,57,38},
+            {255,191,0},
+            {255,223,127},
+            {204,153,0},
+            {204,178,102},
+            {153,114,0},
+            {153,133,76},
+            {127,95,0},
+            {127,111,63},
+            {76,57,0},
+            {76,66,38},
+            {255,255,0},
+            {255,255,127},
+            {204,204,0},
+            {204,204,102},
+            {153,153,0},
+            {153,153,76},
+            {127,127,0},
+            {127,127,63},
+            {76,76,0},
+            {76,76,38},
+            {191,255,0},
+            {223,255,127},
+            {153,204,0},
+            {178,204,102},
+            {114,153,0},
+            {133,153,76},
+            {95,127,0},
+            {111,127,63},
+            {57,76,0},
+            {66,76,38},
+            {127,255,0},
+            {191,255,127},
+            {102,204,0},
+            {153,204,102},
+            {76,153,0},
+            {114,153,76},
+            {63,127,0},
+            {95,127,63},
+            {38,76,0},
+            {57,76,38},
+            {63,255,0},
+            {159,255,127},
+            {51,204,0},
+            {127,204,102},
+            {38,153,0},
+            {95,153,76,        },
+            {31,127,0},
+            {79,127,63}        ,
+            {19,76,0},
+            {47,76,38},
+            {0,255,0},
+            {127,255,127},
+            {0,204,0},
+            {102,204,102,},
+            {0,153,0},
+            {75,153,76},
+            {0,127,0},
+            {63,127,63},
+            {0,76,0},
+            {38,76,38}
+            ,{0,255,63},
+            {127,255,159},
+            {0,204,51},
+            {102,204,127},
+            {0,153,38},
+            {76,153,95},
+            {0,127,31},
+            {63,127,79},
+            {0,76,19},
+            {38,76,47},
+            {0,255,127},
+            {127,255,191},
+            {0,204,102},
+            {102,204,153},
+            {0,153,76},
+            {76,153,114},
+            {0,127,63},
+            {63,127,95},
+            {0,76,38},
+            {38,76,57}
+            ,{0,255,191},
+            {127,255,223},
+            {0,204,153},
+            {102,204,178},
+            {0,153,114},
+            {76,153,133},
+            {0,127,95},
+            {63,127,111},
+            {0,76,57},
+            {38,76,66},
+            {0,255,255},
+            {127,255,255},
+            {0,204,204},
+            {102,204,204},
+            {0,153,153},
+            {76,153,153},
+            {0,127,127},
+            {63,127,127},
+            {0,76,76},
+            {38,76,76},
+            {0,191,255},
+            {127,223,255},
+            {0,153,204},
+            {102,178,204},
+            {0,114,153},
+            {76,133,153},
+            {0,95,27},
+            {63,111,127},
+            {0,57,76},
+            {38,66,76},
+            {0,127,255},
+            {127,191,255},
+            {0,102,204},
+            {102,53,204},
+            {0,76,153},
+            {76,114,153},
+            {0,63,127},
+            {63,95,127},
+            {0,38,76},
+            {38,57,76},
+
+            {0,63,255},
+            {127,159,255},
+            {0,51,204},
+            {102,127,204},
+            {0,38,153},
+            {76,95,153,},
+            {0,31,127},
+            {63,79,127},
+            {0,19,76},
+            {38,47,76   },
+            {0,0,255},
+            {127,127,255},
+            {0,0,204},
+            {102,102,204},
+            {0,0,153},
+            {76,76,153},
+            {0,0,127},
+            {63,63,127,},
+            {0,0,76},
+            {38,38,76   },
+            {63,0,255},
+            {159,127,255},
+            {51,0,204},
+            {127,102,204},
+            {38,0,153},
+            {95,76,153,},
+            {31,0,127},
+            {79,63,127},
+            {19,0,76},
+            {47,38,76},
+            {127,0,255},
+            {191,127,255},
+            {102,0,204},
+            {153,102,204,},
+            {76,0,153},
+            {114,76,153},
+            {63,0,127},
+            {95,63,127  },
+            {38,0,76},
+            {57,38,76     },
+            {191,0,255},
+            {223,127,255},
+            {153,0,204},
+            {178,102,204},
+            {114,0,153},
+            {133,76,153},
+            {95,0,127},
+            {111,63,127},
+            {57,0,76},
+            {66,38,76     },
+            {255,0,255},
+            {255,127,255},
+            {204,0,204},
+            {204,102,204},
+            {153,0,153},
+            {153,76,153},
+            {127,0,127},
+            {127,63,127},
+            {76,0,76},
+            {76,38,76      },
+            {255,0,191},
+            {255,127,223},
+            {204,0,153},
+            {204,102,178},
+            {153,0,114},
+            {153,76,133},
+            {127,0,95},
+            {127,63,111},
+            {76,0,57},
+            {76,38,66      },
+            {255,0,127},
+            {255,127,191},
+            {204,0,102},
+            {204,102,153},
+            {153,0,76},
+            {153,76,114},
+            {127,0,63},
+            {127,63,95},
+            {76,0,38},
+            {76,38,57      },
+            {255,0,63},
+            {255,127,159},
+            {204,0,51},
+            {204,102,207},
+            {153,0,38},
+            {153,76,95},
+            {127,0,31},
+            {127,63,79},
+            {76,0,19},
+            {76,38,47      },
+
+            {51,51,51},
+            {91,91,91},
+            {132,132,132},
+            {173,173,173},
+            {214,214,214},
+            {255,255,255}
+        };
+
+        /// <summary>
+        /// Both arguments must be absolute paths, or the Uri constructor throws UriFormatException.
+        /// UnescapeDataString turns escapes such as %20 back into characters.
+        /// </summary>
+        public static string GetRelativePath(string filespec, string folder)
+        {
+            Uri pathUri = new Uri(filespec);
+            // Folders must end in a slash
+            if (!folder.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                folder += Path.DirectorySeparatorChar;
+            }
+            Uri folderUri = new Uri(folder);
+            return Uri.UnescapeDataString(folderUri.MakeRelativeUri(pathUri).ToString().Replace('/', Path.DirectorySeparatorChar));
+        }
+
+        public static void SaveGeoRefParams(double[] geoparams, IWin32Window owner)
+        {
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Title = GetTranslatedMessage(661, "Save georeference parameters");
+            dlg.FileName = "";
+            dlg.Filter = GetTranslatedMessage(663, "DGW file") + "|*.dgw";
+            dlg.FilterIndex = 1;
+            if (dlg.ShowDialog(owner) == DialogResult.OK)
+            {
+                // The file is five lines, the first four with 14 decimals. geoparams needs at
+                // least five elements. Both writing here and parsing in LoadGeoRefParams use the
+                // current culture's number format.
+                string[] lines = new string[5];
+                lines[0] = geoparams[0].ToString("0.00000000000000");
+                lines[1] = geoparams[1].ToString("0.00000000000000");
+                lines[2] = geoparams[2].ToString("0.00000000000000");
+                lines[3] = geoparams[3].ToString("0.00000000000000");
+                lines[4] = geoparams[4].ToString();
+                System.IO.File.WriteAllLines(dlg.FileName, lines);
+            }
+        }
+
+        public static double[] LoadGeoRefParams(IWin32Window owner)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Title = GetTranslatedMessage(662, "Load georeference parameters");
+            dlg.FileName = "";
+            dlg.Filter = GetTranslatedMessage(663, "DGW file") + "|*.dgw";
+            dlg.FilterIndex = 1;
+            double[] retVal = null;
+            // Returns null on cancel, on fewer than five lines or on any unparsable value. Lines
+            // after the fifth are ignored.
+            if (dlg.ShowDialog(owner) == DialogResult.OK)
+            {
+                retVal = new double[5];
+                string[] vals = System.IO.File.ReadAllLines(dlg.FileName);
+                if (vals.Length < 5)
+                {
+                    MessageBox.Show(GetTranslatedMessage(665, "Invalid geoparameter file."), "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
+                }
+                else
+                {
+                    double num;
+                    for (int i = 0; i < 5; i++)
+                    {
+                        if (!(double.TryParse(vals[i], out num)))
+                        {
+                            MessageBox.Show(GetTranslatedMessage(665, "Invalid geoparameter file."), "CAD-Earth", MessageBoxButtons.OK,
+                                MessageBoxIcon.Error);
+                            return null;
+                        }
+                        else
+                        {
+                            retVal[i] = num;
+                        }
+                    }
+                    return retVal;
+                }
+            }
+            else return null;
+        }
+
+        /// <summary>
+        /// Opens with FileShare.None, so any sharing by another process counts as locked. Every
+        /// IOException is treated as a lock, and a missing file returns false.
+        /// </summary>
+        public static bool IsFileLocked(string fileName)
+        {
+            FileStream stream = null;
+
+            if (!File.Exists(fileName))
+                return false; //nothing to lock
+
+            try
+            {
+                // Try to open the text file.
+                FileInfo fi = new FileInfo(fileName);
+                stream = fi.Open(FileMode.Open, FileAccess.Read, FileShare.None);
+            }
+            catch (IOException)
+            {
+                return true; //file is locked
+            }
+            finally
+            {
+                if (stream != null)
+                    stream.Close();
+            }
+            return false; // File is free, not locked
+        }
     }
 }

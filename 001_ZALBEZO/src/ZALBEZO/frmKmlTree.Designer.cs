@@ -57,8 +57,8 @@ namespace ZALBEZO
             this.kmlTree.BackgroundStyle.Class = "TreeBorderKey";
             this.kmlTree.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.kmlTree.CellStyleDefault = this.elementStyle1;
-            this.kmlTree.CheckBoxImageChecked = clsUtil.checkedbox;
-            this.kmlTree.CheckBoxImageUnChecked = clsUtil.uncheckedbox;
+            this.kmlTree.CheckBoxImageChecked = Properties.Resources.checkedbox;
+            this.kmlTree.CheckBoxImageUnChecked = Properties.Resources.uncheckedbox;
             this.kmlTree.ColorSchemeStyle = DevComponents.AdvTree.eColorSchemeStyle.VS2005;
             this.kmlTree.DragDropEnabled = false;
             this.kmlTree.DragDropNodeCopyEnabled = false;

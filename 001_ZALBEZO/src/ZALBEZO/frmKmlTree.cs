@@ -47,11 +47,11 @@ namespace ZALBEZO
         Dictionary<string, geStyle> _dStyles = new Dictionary<string, geStyle>();
 
         // Images
-        Bitmap _LinearStringImage = clsUtil.linearstring;
-        Bitmap _PolygonImage = clsUtil.polygon;
-        Bitmap _PointImage = clsUtil.point;
-        Bitmap _FolderImage = clsUtil.folder;
-        Bitmap _OpenFolderImage = clsUtil.openfolder;
+        Bitmap _LinearStringImage = Properties.Resources.linearstring;
+        Bitmap _PolygonImage = Properties.Resources.polygon;
+        Bitmap _PointImage = Properties.Resources.point;
+        Bitmap _FolderImage = Properties.Resources.folder;
+        Bitmap _OpenFolderImage = Properties.Resources.openfolder;
 
         private Interface _Interface;
 
@@ -363,12 +363,14 @@ namespace ZALBEZO
             // The id is taken from the first attribute. The reader is still on <Style>, so the
             // loop starts there.
             geStyle style = new geStyle(xRead.GetAttribute(0));
+            string subStyle = ""; // the sub-style element (LineStyle, LabelStyle...) being read
 
             // iterate child elements in style until find </Style> element
             while (xRead.NodeType != XmlNodeType.EndElement || xRead.Name != "Style")
             {
                 if (xRead.NodeType == XmlNodeType.Element)
                 {
+                    if (xRead.Name.EndsWith("Style")) subStyle = xRead.Name;
                     if (xRead.Name == "LineStyle")
                     {
                         style.LineStyle = new geLineStyle();
@@ -382,7 +384,7 @@ namespace ZALBEZO
                         style.IconStyle = new geIconStyle();
                     }
 
-                    if (style.LineStyle != null)
+                    if (subStyle == "LineStyle")
                     {
                         // Values are parsed with the en-US culture. A malformed value throws out
                         // to ReadKmlAndCreateTree, which cancels.
@@ -390,14 +392,14 @@ namespace ZALBEZO
                         else if (xRead.Name == "color") { xRead.Read(); style.LineStyle.Color = xRead.Value; }
                     }
 
-                    if (style.PolyStyle != null)
+                    if (subStyle == "PolyStyle")
                     {
                         if (xRead.Name == "fill") { xRead.Read(); style.PolyStyle.Fill = (xRead.Value == "1"); }
                         else if (xRead.Name == "outline") { xRead.Read(); style.PolyStyle.Outline = (xRead.Value == "1"); }
                         else if (xRead.Name == "color") { xRead.Read(); style.PolyStyle.Color = xRead.Value; }
                     }
 
-                    if (style.IconStyle != null)
+                    if (subStyle == "IconStyle")
                     {
                         if (xRead.Name == "scale") { xRead.Read(); style.IconStyle.Scale = double.Parse(xRead.Value, Interface._cInfoEnUS); }
                         else if (xRead.Name == "color") { xRead.Read(); style.IconStyle.Color = xRead.Value; }
@@ -806,6 +808,23 @@ namespace ZALBEZO
             }
 
             return coord;
+        }
+
+        // Adds the placemark's KML colour to the lisp string as (r g b a), or nil when its style
+        // has none: the line colour for polygons and routes, the icon colour for points.
+        private void AddPolyLineStyle(gePlacemark pm, geStyle style, ref string lispString)
+        {
+            string colorString = null;
+            if (style != null && pm.Geometry is gePoint)
+                colorString = style.IconStyle != null ? style.IconStyle.Color : null;
+            else if (style != null)
+                colorString = style.LineStyle != null ? style.LineStyle.Color : null;
+
+            Color color = colorString == null ? Color.Empty : ReadColorString(colorString);
+            if (color.IsEmpty)
+                lispString += "nil";
+            else
+                lispString += "(" + color.R + " " + color.G + " " + color.B + " " + color.A + ")";
         }
 
         // Transforms string of KML color into System.Drawing.Color

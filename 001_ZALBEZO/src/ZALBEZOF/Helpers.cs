@@ -1,4 +1,4 @@
-namespace ZALBEZOF
+namespace ZALBEZO
 {
     public enum EvaluationDialogPane
     {
@@ -20,7 +20,8 @@ namespace ZALBEZOF
     {
         ByLayer,
         ByObject,
-        Defined
+        Defined,
+        Default
     }
 
     public enum FormAction

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Globalization;
-namespace ZALBEZOF
+namespace ZALBEZO
 {
     /// <summary>
     /// Text box for numbers, always parsed and formatted with Interface._cInfoEnUS. Text that stops
@@ -163,7 +163,7 @@ namespace ZALBEZOF
             bool valid = true;
             if (!IsNumeric(this.Text))
             {
-                MessageBox.Show(ZALBEZOF.Functions.GetTranslatedMessage(524, "Please enter a real or fractional number."), ZALBEZOF.Functions.GetTranslatedMessage(525, "Invalid value"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(ZALBEZO.Functions.GetTranslatedMessage(524, "Please enter a real or fractional number."), ZALBEZO.Functions.GetTranslatedMessage(525, "Invalid value"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 valid = false;
             }
             else
@@ -172,7 +172,7 @@ namespace ZALBEZOF
                 {
                     if (double.Parse(this.Text, Interface._cInfoEnUS) == 0)
                     {
-                        MessageBox.Show(ZALBEZOF.Functions.GetTranslatedMessage(522, "Please enter a real or fractional number greater than zero."), ZALBEZOF.Functions.GetTranslatedMessage(525, "Invalid value"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(ZALBEZO.Functions.GetTranslatedMessage(522, "Please enter a real or fractional number greater than zero."), ZALBEZO.Functions.GetTranslatedMessage(525, "Invalid value"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         valid = false;
                     }
                 }
@@ -180,7 +180,7 @@ namespace ZALBEZOF
                 {
                     if (double.Parse(this.Text, Interface._cInfoEnUS) < 0)
                     {
-                        MessageBox.Show(ZALBEZOF.Functions.GetTranslatedMessage(523, "Please enter a positive real or fractional number."), ZALBEZOF.Functions.GetTranslatedMessage(525, "Invalid value"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(ZALBEZO.Functions.GetTranslatedMessage(523, "Please enter a positive real or fractional number."), ZALBEZO.Functions.GetTranslatedMessage(525, "Invalid value"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         valid = false;
                     }
                 }

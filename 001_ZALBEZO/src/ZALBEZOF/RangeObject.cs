@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace ZALBEZOF
+namespace ZALBEZO
 {
     /// <summary>
     /// Holds a value range plus the pixel rectangle used to paint it. The display fields are only

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using EARTHLib;
-using ns2;
+using AMS.Profile;
 
 
 
-namespace ZALBEZOF
+namespace ZALBEZO
 {
 	/// <summary>
 	/// Dialog for placing a drawing with X/Y offset, rotation, scale and an EPSG code. Accept is
@@ -228,10 +228,10 @@ namespace ZALBEZOF
             this.lblEPSGID = new System.Windows.Forms.Label();
             this.lblEPSGDesc = new System.Windows.Forms.Label();
             this.btnSelectGrid = new System.Windows.Forms.Button();
-            this.ntxbRotation = new ZALBEZOF.NumericTextBox();
-            this.ntxbScaleFactor = new ZALBEZOF.NumericTextBox();
-            this.ntxbYOffset = new ZALBEZOF.NumericTextBox();
-            this.ntxbXOffset = new ZALBEZOF.NumericTextBox();
+            this.ntxbRotation = new ZALBEZO.NumericTextBox();
+            this.ntxbScaleFactor = new ZALBEZO.NumericTextBox();
+            this.ntxbYOffset = new ZALBEZO.NumericTextBox();
+            this.ntxbXOffset = new ZALBEZO.NumericTextBox();
             this.SuspendLayout();
             // 
             // btnSaveGeoRefParams

@@ -1,6 +1,6 @@
-namespace ZALBEZOF
+namespace ZALBEZO
 {
-    using ZALBEZOF.Properties;
+    using ZALBEZO.Properties;
     using DevComponents.DotNetBar;
     using System;
     using System.ComponentModel;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using ns2;
+using AMS.Profile;
 namespace ZALBEZOF
 {
 	/// <summary>
@@ -468,7 +468,7 @@ namespace ZALBEZOF
 			try
 			{
 				// Any failure while writing is swallowed. The dialog result stays OK.
-				Profile profile = new ns2.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
+				Profile profile = new AMS.Profile.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
 				profile.SetValue("ExportImageToGE", "ImageAutoSave", rbtnAutoSaveImage.Checked);
 				profile.SetValue("ExportImageToGE", "ImageSelectWhereToSave", rbtnSaveImage.Checked);
 				profile.SetValue("ExportImageToGE", "ImageSetTiles", chkSetScreenshotTiles.Checked);
@@ -496,7 +496,7 @@ namespace ZALBEZOF
 			// keep their designer defaults.
 			try
 			{
-				Profile profile = new ns2.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
+				Profile profile = new AMS.Profile.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
 				rbtnAutoSaveImage.Checked = bool.Parse((string)profile.GetValue("ExportImageToGE", "ImageAutoSave"));
 				rbtnSaveImage.Checked = bool.Parse((string)profile.GetValue("ExportImageToGE", "ImageSelectWhereToSave"));
 				chkSetScreenshotTiles.Checked = bool.Parse((string)profile.GetValue("ExportImageToGE", "ImageSetTiles"));

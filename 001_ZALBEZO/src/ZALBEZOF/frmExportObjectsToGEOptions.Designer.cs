@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-namespace ZALBEZOF
+namespace ZALBEZO
 {
     public class frmExportObjectsToGEOptions : Form
     {
@@ -1129,7 +1129,7 @@ namespace ZALBEZOF
         {
             try
             {
-                ns2.Profile xml = new ns2.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
+                AMS.Profile.Profile xml = new AMS.Profile.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
                 xml.SetValue("ExportObjectsToGE", "ObjectGroupName", txbName.Text);
                 xml.SetValue("ExportObjectsToGE", "ObjectGroupDescription", txbDescription.Text);
                 xml.SetValue("ExportObjectsToGE", "ObjectExportClosedPolylines", chkClosedPolygon.Checked);
@@ -1182,7 +1182,7 @@ namespace ZALBEZOF
         {
             try
             {
-                ns2.Profile xml = new ns2.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
+                AMS.Profile.Profile xml = new AMS.Profile.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
                 txbName.Text = (string)xml.GetValue("ExportObjectsToGE", "ObjectGroupName");
                 txbDescription.Text = (string)xml.GetValue("ExportObjectsToGE", "ObjectGroupDescription");
                 chkClosedPolygon.Checked = bool.Parse((string)xml.GetValue("ExportObjectsToGE", "ObjectExportClosedPolylines"));

@@ -1,4 +1,4 @@
-namespace ZALBEZOF
+namespace ZALBEZO
 {
     partial class frmGeoRefDwgPts
     {

@@ -1,8 +1,9 @@
 using System;
 using System.Windows.Forms;
 using GMap.NET;
+using GEFUNCTIONS32;
 
-namespace ZALBEZOF
+namespace ZALBEZO
 {
     public partial class frmGeoRefDwgPts : Form
     {

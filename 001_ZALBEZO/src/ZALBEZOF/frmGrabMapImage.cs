@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ns2;
+using AMS.Profile;
 using System.IO;
 
-namespace ZALBEZOF
+namespace ZALBEZO
 {
 	/// <summary>
 	/// Dialog that collects image-capture options and a georeference for the selected polyline, and
@@ -37,7 +37,7 @@ namespace ZALBEZOF
 		private System.Windows.Forms.CheckBox chkHideImageFrame;
 		private System.Windows.Forms.GroupBox grpClipImage;
 		private System.Windows.Forms.Label label12;
-		private ZALBEZOF.NumericTextBox ntxbMaxSegLength;
+		private ZALBEZO.NumericTextBox ntxbMaxSegLength;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.NumericUpDown numDeflectionAngle;
 		private System.Windows.Forms.CheckBox chkClipImage;
@@ -382,7 +382,7 @@ namespace ZALBEZOF
       this.chkHideImageFrame = new System.Windows.Forms.CheckBox();
       this.grpClipImage = new System.Windows.Forms.GroupBox();
       this.label12 = new System.Windows.Forms.Label();
-      this.ntxbMaxSegLength = new ZALBEZOF.NumericTextBox();
+      this.ntxbMaxSegLength = new ZALBEZO.NumericTextBox();
       this.label4 = new System.Windows.Forms.Label();
       this.numDeflectionAngle = new System.Windows.Forms.NumericUpDown();
       this.chkClipImage = new System.Windows.Forms.CheckBox();

@@ -1,7 +1,7 @@
 namespace ZALBEZOF
 {
     using DevComponents.DotNetBar;
-    using ns2;
+    using AMS.Profile;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 
-namespace ZALBEZOF
+namespace ZALBEZO
 {
 	/// <summary>
 	/// Summary description for frmInsertGeoreferencedImage.
@@ -393,7 +393,7 @@ namespace ZALBEZOF
             // unsaved.
             try
             {
-                ProfileStorage.Xml objXml = new ProfileStorage.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
+                AMS.Profile.Xml objXml = new AMS.Profile.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
 
                 objXml.SetValue("InsertGeoRefImage", "ImageSavePathAbsolute", rbtnSaveImgAbsolutePath.Checked);
                 objXml.SetValue("InsertGeoRefImage", "ImageSavePathRelative", rbtnSaveImgRelPath.Checked);
@@ -419,7 +419,7 @@ namespace ZALBEZOF
         {
             try
             {
-                ProfileStorage.Xml objXml = new ProfileStorage.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
+                AMS.Profile.Xml objXml = new AMS.Profile.Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
 
                 // A single catch covers every key, so the first missing or unparsable value stops
                 // the restore. Keys read before it keep their restored values and the rest keep

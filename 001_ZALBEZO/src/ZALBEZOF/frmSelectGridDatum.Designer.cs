@@ -1,4 +1,4 @@
-namespace ZALBEZOF
+namespace ZALBEZO
 {
     partial class frmSelectGridDatum
     {
@@ -172,7 +172,7 @@ namespace ZALBEZOF
             // 
             resources.ApplyResources(this.btnSearch, "btnSearch");
             this.btnSearch.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
-            this.btnSearch.Image = global::ZALBEZOF.Properties.Resources.search;
+            this.btnSearch.Image = global::ZALBEZO.Properties.Resources.search;
             this.btnSearch.Name = "btnSearch";
             this.toolTip1.SetToolTip(this.btnSearch, resources.GetString("btnSearch.ToolTip"));
             this.btnSearch.UseVisualStyleBackColor = false;
@@ -214,7 +214,7 @@ namespace ZALBEZOF
             // btnFilterSPCS
             // 
             resources.ApplyResources(this.btnFilterSPCS, "btnFilterSPCS");
-            this.btnFilterSPCS.Image = global::ZALBEZOF.Properties.Resources.usa;
+            this.btnFilterSPCS.Image = global::ZALBEZO.Properties.Resources.usa;
             this.btnFilterSPCS.Name = "btnFilterSPCS";
             this.toolTip1.SetToolTip(this.btnFilterSPCS, resources.GetString("btnFilterSPCS.ToolTip"));
             this.btnFilterSPCS.UseVisualStyleBackColor = true;
@@ -223,7 +223,7 @@ namespace ZALBEZOF
             // btnSelectWGS84CoordSyst
             // 
             resources.ApplyResources(this.btnSelectWGS84CoordSyst, "btnSelectWGS84CoordSyst");
-            this.btnSelectWGS84CoordSyst.Image = global::ZALBEZOF.Properties.Resources.world2;
+            this.btnSelectWGS84CoordSyst.Image = global::ZALBEZO.Properties.Resources.world2;
             this.btnSelectWGS84CoordSyst.Name = "btnSelectWGS84CoordSyst";
             this.toolTip1.SetToolTip(this.btnSelectWGS84CoordSyst, resources.GetString("btnSelectWGS84CoordSyst.ToolTip"));
             this.btnSelectWGS84CoordSyst.UseVisualStyleBackColor = true;
@@ -275,7 +275,7 @@ namespace ZALBEZOF
             // btnResetGeoparams
             // 
             resources.ApplyResources(this.btnResetGeoparams, "btnResetGeoparams");
-            this.btnResetGeoparams.Image = global::ZALBEZOF.Properties.Resources.reset;
+            this.btnResetGeoparams.Image = global::ZALBEZO.Properties.Resources.reset;
             this.btnResetGeoparams.Name = "btnResetGeoparams";
             this.toolTip1.SetToolTip(this.btnResetGeoparams, resources.GetString("btnResetGeoparams.ToolTip"));
             this.btnResetGeoparams.UseVisualStyleBackColor = true;
@@ -304,7 +304,7 @@ namespace ZALBEZOF
             // btnFtConversionFactor
             // 
             resources.ApplyResources(this.btnFtConversionFactor, "btnFtConversionFactor");
-            this.btnFtConversionFactor.Image = global::ZALBEZOF.Properties.Resources.ft2;
+            this.btnFtConversionFactor.Image = global::ZALBEZO.Properties.Resources.ft2;
             this.btnFtConversionFactor.Name = "btnFtConversionFactor";
             this.toolTip1.SetToolTip(this.btnFtConversionFactor, resources.GetString("btnFtConversionFactor.ToolTip"));
             this.btnFtConversionFactor.UseVisualStyleBackColor = true;
@@ -313,7 +313,7 @@ namespace ZALBEZOF
             // btnMtConversionFactor
             // 
             resources.ApplyResources(this.btnMtConversionFactor, "btnMtConversionFactor");
-            this.btnMtConversionFactor.Image = global::ZALBEZOF.Properties.Resources.mt6;
+            this.btnMtConversionFactor.Image = global::ZALBEZO.Properties.Resources.mt6;
             this.btnMtConversionFactor.Name = "btnMtConversionFactor";
             this.toolTip1.SetToolTip(this.btnMtConversionFactor, resources.GetString("btnMtConversionFactor.ToolTip"));
             this.btnMtConversionFactor.UseVisualStyleBackColor = true;
@@ -322,7 +322,7 @@ namespace ZALBEZOF
             // btnLoadGeoparams
             // 
             resources.ApplyResources(this.btnLoadGeoparams, "btnLoadGeoparams");
-            this.btnLoadGeoparams.Image = global::ZALBEZOF.Properties.Resources.openfolder;
+            this.btnLoadGeoparams.Image = global::ZALBEZO.Properties.Resources.openfolder;
             this.btnLoadGeoparams.Name = "btnLoadGeoparams";
             this.toolTip1.SetToolTip(this.btnLoadGeoparams, resources.GetString("btnLoadGeoparams.ToolTip"));
             this.btnLoadGeoparams.UseVisualStyleBackColor = true;
@@ -331,7 +331,7 @@ namespace ZALBEZOF
             // btnSaveGeoRefParams
             // 
             resources.ApplyResources(this.btnSaveGeoRefParams, "btnSaveGeoRefParams");
-            this.btnSaveGeoRefParams.Image = global::ZALBEZOF.Properties.Resources.savefile;
+            this.btnSaveGeoRefParams.Image = global::ZALBEZO.Properties.Resources.savefile;
             this.btnSaveGeoRefParams.Name = "btnSaveGeoRefParams";
             this.toolTip1.SetToolTip(this.btnSaveGeoRefParams, resources.GetString("btnSaveGeoRefParams.ToolTip"));
             this.btnSaveGeoRefParams.UseVisualStyleBackColor = true;
@@ -455,7 +455,7 @@ namespace ZALBEZOF
             // btnShowHideMap
             // 
             resources.ApplyResources(this.btnShowHideMap, "btnShowHideMap");
-            this.btnShowHideMap.Image = global::ZALBEZOF.Properties.Resources.boxexpand1;
+            this.btnShowHideMap.Image = global::ZALBEZO.Properties.Resources.boxexpand1;
             this.btnShowHideMap.Name = "btnShowHideMap";
             this.toolTip1.SetToolTip(this.btnShowHideMap, resources.GetString("btnShowHideMap.ToolTip"));
             this.btnShowHideMap.UseVisualStyleBackColor = true;

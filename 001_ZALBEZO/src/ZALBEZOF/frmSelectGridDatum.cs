@@ -2,9 +2,9 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ns2;
+using AMS.Profile;
 
-namespace ZALBEZOF
+namespace ZALBEZO
 {
     public partial class frmSelectGridDatum : Form
     {
@@ -397,7 +397,8 @@ namespace ZALBEZOF
 
         private void btnPreviewRefObjs_Click(object sender, EventArgs e)
         {
-            m_interface.CE_ShowGeoRefDWGModelessFrm(this);
+            // The other version's Interface shows the map preview here; no button calls this handler.
+            // m_interface.CE_ShowGeoRefDWGModelessFrm(this);
         }
 
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)

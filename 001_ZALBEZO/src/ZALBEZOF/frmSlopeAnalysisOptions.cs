@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ns1;
-using ns2;
+using AMS.Profile;
 
 namespace ZALBEZOF
 {
@@ -328,7 +328,7 @@ namespace ZALBEZOF
       private void SaveSettings() {
          // Any failure while saving is swallowed, and the dialog still closes with OK.
          try {
-         ns2.Xml m_profile = new ns2.Xml( Functions.GetAppPath() + "\\AppConfig.cfg" ); 
+         AMS.Profile.Xml m_profile = new AMS.Profile.Xml( Functions.GetAppPath() + "\\AppConfig.cfg" ); 
           m_profile.SetValue ( "SlopeRangeAnalysis", "RangeCount", rangeBar1.Items.Count );
           // Only the first Count - 1 ranges are written, with keys numbered from 1. The last,
           // open-ended range is not stored but is rebuilt by InsertLastRange on restore, although
@@ -370,7 +370,7 @@ namespace ZALBEZOF
          // A missing file, a missing key or a bad number throws into the catch, which falls back
          // to the default ranges.
          try {
-         ns2.Xml m_profile = new ns2.Xml( Functions.GetAppPath() + "\\AppConfig.cfg" ); 
+         AMS.Profile.Xml m_profile = new AMS.Profile.Xml( Functions.GetAppPath() + "\\AppConfig.cfg" ); 
           int rangeCount = int.Parse ( (string)m_profile.GetValue ( "SlopeRangeAnalysis", "RangeCount") );
 			 rangeBar1.Items.Clear();
           for ( int i = 1; i <= rangeCount - 1;i++ ) {

@@ -1,9 +1,9 @@
-namespace ZALBEZOF
+namespace ZALBEZO
 {
     /// <summary>
     /// Returns a fixed connection string; nothing here opens a connection.
     /// </summary>
-    class data
+    class dataMapping
     {
 
 
@@ -20,7 +20,7 @@ namespace ZALBEZOF
 
 
 
-        public data()
+        public dataMapping()
         {
         }
     }
@@ -29,10 +29,10 @@ namespace ZALBEZOF
     /// Each method returns a fixed connection string for a different catalog. No connection is
     /// opened here.
     /// </summary>
-    class AppData
+    class dataConnection
     {
 
-        public AppData()
+        public dataConnection()
         {
         }
 

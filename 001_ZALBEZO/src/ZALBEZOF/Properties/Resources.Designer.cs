@@ -1,4 +1,4 @@
-namespace ZALBEZOF.Properties {
+namespace ZALBEZO.Properties {
     
     
     /// <summary>
@@ -27,7 +27,7 @@ namespace ZALBEZOF.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ZALBEZOF.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ZALBEZO.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
