@@ -21,6 +21,7 @@ namespace Host
         {
             TextReader input = args.Length > 0 ? File.OpenText(args[0]) : Console.In;
             object app = new ZALBEZO.Interface();
+            ActAsEarthPage();
             int failed = 0;
             string line;
             while ((line = input.ReadLine()) != null)
@@ -41,6 +42,23 @@ namespace Host
                 }
             }
             return failed == 0 ? 0 : 1;
+        }
+
+        /// <summary>
+        /// The Earth window's page (whose script never runs under Mono) hands the plug-in to the
+        /// window once it is open: here the plug-in stand-in, at each tick of a timer, to any
+        /// Earth window that has none yet. The ticks come while a call pumps messages.
+        /// </summary>
+        static void ActAsEarthPage()
+        {
+            System.Windows.Forms.Timer page = new System.Windows.Forms.Timer { Interval = 100 };
+            page.Tick += (s, e) =>
+            {
+                foreach (ZALBEZO.frmGE frm in System.Windows.Forms.Application.OpenForms.OfType<ZALBEZO.frmGE>().ToList())
+                    if (!frm.Initialized && !frm.PlugInError)
+                        frm.JSInitSuccessCallback_(new GEPluginStandIn.GEPluginStandIn(frm.WebBrowserCtrl));
+            };
+            page.Start();
         }
 
         /// <summary>

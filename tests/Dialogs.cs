@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ZALBEZO.Tests
@@ -15,25 +16,56 @@ namespace ZALBEZO.Tests
         {
             Queue<Action<Form>> pending = new Queue<Action<Form>>(answers);
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            Exception failed = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f));
-                if (shown == null || pending.Count == 0)
+                // A modal dialog, not a window shown beside one (frmWait), once it is loaded.
+                Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !seen.Contains(f));
+                if (shown == null || pending.Count == 0 || !Loaded(shown))
                     return;
                 seen.Add(shown);
-                pending.Dequeue()(shown);
+                // Answered from the message loop, not inside the tick, so that a dialog that the
+                // answer opens does not hold up the timer.
+                Action<Form> answer = pending.Dequeue();
+                shown.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        answer(shown);
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failed answer closes its dialog; the call's caller gets the failure.
+                        failed = failed ?? ex;
+                        shown.Close();
+                    }
+                }));
             };
             timer.Start();
             try
             {
-                return call();
+                T result = call();
+                if (failed != null)
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
+                return result;
             }
             finally
             {
                 timer.Stop();
                 timer.Dispose();
             }
+        }
+
+        static readonly FieldInfo isLoaded = typeof(Form).GetField("is_loaded", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>
+        /// Whether the form's Load has run (Mono's flag; taken as run elsewhere): a Load handler
+        /// that pumps messages, as frmKmlTree's does while it reads its file, is not answered yet.
+        /// </summary>
+        static bool Loaded(Form form)
+        {
+            return isLoaded == null || (bool)isLoaded.GetValue(form);
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

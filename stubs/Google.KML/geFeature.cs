@@ -18,7 +18,7 @@ namespace Google.KML
 
 		public string Name { get; set; }
 		public string Description { get; set; }
-		public string StyleUrl { get; set; }
+		public string StyleUrl { get; set; } = "";
 		public bool Visibility { get; set; }
 
 		/// <summary>The view of the feature, e.g. a geLookAt. Not written when null.</summary>

@@ -48,11 +48,19 @@ namespace ZALBEZO
             CE_Units = units;
         }
 
+        /// <summary>
+        /// Releases the transformation from UTM (CE_UTMtoWGS84, the KML drawing members and
+        /// CE_SetKmlView use it) until the next CE_DefineUTM or SetUTM.
+        /// </summary>
         public void CE_CloseUTM()
         {
             _utmToWGS84 = null;
         }
 
+        /// <summary>
+        /// Releases the transformation from WGS84 (WGS84toUTM uses it) until the next
+        /// CE_DefineUTM or SetUTM.
+        /// </summary>
         public void CE_CloseWGS84()
         {
             _wgs84ToUTM = null;
@@ -132,7 +140,7 @@ namespace ZALBEZO
         }
 
         /// <summary>
-        /// Drawing coordinates to WGS 84 latitude and longitude through the zone of CE_DefineUTM.
+        /// Drawing coordinates to WGS 84 latitude and longitude, in the zone of CE_DefineUTM or SetUTM.
         /// </summary>
         private void ToWGS84(double xUTM, double yUTM, out double latitude, out double longitude)
         {

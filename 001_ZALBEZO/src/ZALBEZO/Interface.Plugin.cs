@@ -102,43 +102,44 @@ namespace ZALBEZO
         }
 
         /// <summary>
-        /// CE_SetView for a UTM centre and a UTM width and height (in the units of the UTM
-        /// definition), through the UTM definition of CE_DefineUTM.
+        /// CE_SetView for a centre, width and height in drawing coordinates (UTM of CE_DefineUTM,
+        /// in the units of CE_Units).
         /// </summary>
         public int CE_SetViewUTM(double xUTM, double yUTM, double wView, double hView, int waitSeconds, int displayMessage, int Hwnd)
         {
             double lat, lon, lat1, lon1, lat2, lon2;
-            UTMtoLatLon(xUTM, yUTM, out lat, out lon);
-            UTMtoLatLon(xUTM - wView / 2, yUTM - hView / 2, out lat1, out lon1);
-            UTMtoLatLon(xUTM + wView / 2, yUTM + hView / 2, out lat2, out lon2);
+            ToWGS84(xUTM, yUTM, out lat, out lon);
+            ToWGS84(xUTM - wView / 2, yUTM - hView / 2, out lat1, out lon1);
+            ToWGS84(xUTM + wView / 2, yUTM + hView / 2, out lat2, out lon2);
             return CE_SetView(lat, lon, Math.Abs(lon2 - lon1), Math.Abs(lat2 - lat1), waitSeconds, displayMessage, Hwnd);
         }
 
         /// <summary>
-        /// The ground altitude at a UTM point, in metres, as the plug-in has it loaded.
+        /// The ground altitude at a UTM point (drawing coordinates of CE_DefineUTM), in the
+        /// drawing units, as the plug-in has it loaded.
         /// </summary>
         public double CE_GetUTMGroundAltitude(double xUTM, double yUTM)
         {
             double lat, lon;
-            UTMtoLatLon(xUTM, yUTM, out lat, out lon);
-            return GetGroundAltitude(lat, lon);
+            ToWGS84(xUTM, yUTM, out lat, out lon);
+            return GetGroundAltitude(lat, lon) / UnitInMeters();
         }
 
         /// <summary>
-        /// The ground altitude at a UTM point, in metres, after moving the view there (at its
-        /// range) and waiting at most ViewWaitSeconds for it to load.
+        /// CE_GetUTMGroundAltitude after moving the view there (at the range it has) and waiting
+        /// at most ViewWaitSeconds for it to load.
         /// </summary>
         public double CE_GEtUTMViewGroundAltitude(double xUTM, double yUTM)
         {
             double lat, lon;
-            UTMtoLatLon(xUTM, yUTM, out lat, out lon);
+            ToWGS84(xUTM, yUTM, out lat, out lon);
             GEPlugin.IGEPlugin ge = Plugin;
             LookAt(lat, lon, ge.getView().copyAsLookAt(ge.ALTITUDE_RELATIVE_TO_GROUND).getRange());
             WaitForView(ViewWaitSeconds, false, 0);
-            return GetGroundAltitude(lat, lon);
+            return GetGroundAltitude(lat, lon) / UnitInMeters();
         }
 
-        /// <summary>The ground altitude at a WGS84 point, in metres.</summary>
+        /// <summary>The ground altitude at a WGS84 point, in metres (as frmKmlTree writes it).</summary>
         public double GetGroundAltitude(double lat, double lon)
         {
             return Plugin.getGlobe().getGroundAltitude(lat, lon);
@@ -303,12 +304,6 @@ namespace ZALBEZO
                     return onTimeout;
                 Thread.Sleep(20);
             }
-        }
-
-        /// <summary>A UTM point of the CE_DefineUTM definition as WGS84 degrees.</summary>
-        private void UTMtoLatLon(double xUTM, double yUTM, out double lat, out double lon)
-        {
-            throw new NotImplementedException();
         }
 
         private static ImageFormat ImageFormatOf(string imageFormat)

@@ -224,12 +224,14 @@ namespace ZALBEZO
 
         public string CE_DrawProfileOptions(object lstLayers, object lstTextStyles, string currentLayer, string currentStyle, int intHwnd)
         {
-            throw new NotImplementedException();
+            frmProfile frm = new frmProfile(ToStrings(lstLayers), ToStrings(lstTextStyles), currentLayer, currentStyle);
+            return ShowOptions(frm, intHwnd, () => frm.LispString);
         }
 
         public string CE_DrawSectionOptions(object lstLayers, object lstTextStyles, string currentLayer, string currentStyle, int intHwnd)
         {
-            throw new NotImplementedException();
+            frmCrossSectionOptions frm = new frmCrossSectionOptions(ToStrings(lstLayers), ToStrings(lstTextStyles), currentLayer, currentStyle);
+            return ShowOptions(frm, intHwnd, () => frm.LispString);
         }
 
         public string CE_SelectGEPlacemark(string kmlFile, string frmTitle, int Poly, int OpenPoly, int ReadPoint, int CalcPolyElevations, int CalcPMElevations, int ElevationZero, int datum, int intHwnd)
@@ -259,9 +261,14 @@ namespace ZALBEZO
             }
         }
 
+        /// <summary>
+        /// The mesh's vertices are placed in the drawing by the coordinate system and the
+        /// georeference parameters chosen in the grid dialog: "(x y rot scale epsg )".
+        /// </summary>
         public string CE_ImportPolygonMeshFromGEOptions(int intHwnd)
         {
-            throw new NotImplementedException();
+            frmSelectGridDatum frm = new frmSelectGridDatum();
+            return ShowOptions(frm, intHwnd, () => frm.DialogResult == DialogResult.OK ? frm.GetGeoparams() : "");
         }
 
         #endregion

@@ -9,140 +9,140 @@ namespace ZALBEZO
         {
             int i;
 
-            if ((i = numericBoxOffset4.IntValue % numericBoxS4.IntValue) != 0)
+            if ((i = ntxbDistBetweenOffsetText.IntValue % ntxbVertLinesSpacing.IntValue) != 0)
             {
-                MessageBox.Show(Functions.GetTranslatedMessage(348, "Distance between offset annotations must be a multiple of vertical grid lines spacing") + " (=" + numericBoxS4.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                xTabControlGeneral.SelectedTab = xTabItemProfile;
-                numericBoxOffset4.Focus();
+                MessageBox.Show(Functions.GetTranslatedMessage(348, "Distance between offset annotations must be a multiple of vertical grid lines spacing") + " (=" + ntxbVertLinesSpacing.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                tabControl1.SelectedTab = tabPage3;
+                ntxbDistBetweenOffsetText.Focus();
                 return;
             }
-            if ((i = numericBoxElevation4.IntValue % numericBoxE4.IntValue) != 0)
+            if ((i = ntxbDistBetweenElevationText.IntValue % ntxbHorzLinesSpacing.IntValue) != 0)
             {
-                MessageBox.Show(Functions.GetTranslatedMessage(511, "Distance between elevation annotations must be a multiple of horizontal grid lines spacing") + "(=" + numericBoxE4.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                xTabControlGeneral.SelectedTab = xTabItemOptions;
-                numericBoxElevation4.Focus();
+                MessageBox.Show(Functions.GetTranslatedMessage(511, "Distance between elevation annotations must be a multiple of horizontal grid lines spacing") + "(=" + ntxbHorzLinesSpacing.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                tabControl1.SelectedTab = tabPage4;
+                ntxbDistBetweenElevationText.Focus();
                 return;
             }
 
-            if ((i = numericBoxPadInf.IntValue % numericBoxS4.IntValue) != 0)
+            if ((i = ntxbGridPaddingLeft.IntValue % ntxbVertLinesSpacing.IntValue) != 0)
             {
-                MessageBox.Show(Functions.GetTranslatedMessage(349, "Left padding distance must be a multiple of vertical grid lines spacing") + "(=" + numericBoxS4.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                xTabControlGeneral.SelectedTab = xTabItemPad;
-                numericBoxPadInf.Focus();
+                MessageBox.Show(Functions.GetTranslatedMessage(349, "Left padding distance must be a multiple of vertical grid lines spacing") + "(=" + ntxbVertLinesSpacing.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                tabControl1.SelectedTab = tabPage5;
+                ntxbGridPaddingLeft.Focus();
                 return;
             }
-            if ((i = numericBoxPadSup.IntValue % numericBoxS4.IntValue) != 0)
+            if ((i = ntxbGridPaddingRight.IntValue % ntxbVertLinesSpacing.IntValue) != 0)
             {
-                MessageBox.Show(Functions.GetTranslatedMessage(350, "Right padding distance must be a multiple of vertical grid lines spacing") + "(=" + numericBoxS4.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                xTabControlGeneral.SelectedTab = xTabItemPad;
-                numericBoxPadSup.Focus();
+                MessageBox.Show(Functions.GetTranslatedMessage(350, "Right padding distance must be a multiple of vertical grid lines spacing") + "(=" + ntxbVertLinesSpacing.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                tabControl1.SelectedTab = tabPage5;
+                ntxbGridPaddingRight.Focus();
                 return;
             }
-            if ((i = numericBoxPadUp.IntValue % numericBoxE4.IntValue) != 0)
+            if ((i = ntxbGridPaddingTop.IntValue % ntxbHorzLinesSpacing.IntValue) != 0)
             {
-                MessageBox.Show(Functions.GetTranslatedMessage(351, "Top padding distance must be a multiple of horizontal grid lines spacing") + "(=" + numericBoxE4.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                xTabControlGeneral.SelectedTab = xTabItemPad;
-                numericBoxPadUp.Focus();
+                MessageBox.Show(Functions.GetTranslatedMessage(351, "Top padding distance must be a multiple of horizontal grid lines spacing") + "(=" + ntxbHorzLinesSpacing.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                tabControl1.SelectedTab = tabPage5;
+                ntxbGridPaddingTop.Focus();
                 return;
             }
-            if ((i = numericBoxPadDn.IntValue % numericBoxE4.IntValue) != 0)
+            if ((i = ntxbGridPaddingBottom.IntValue % ntxbHorzLinesSpacing.IntValue) != 0)
             {
-                MessageBox.Show(Functions.GetTranslatedMessage(352, "Bottom padding distance must be a multiple of horizontal grid lines spacing") + "(=" + numericBoxE4.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                xTabControlGeneral.SelectedTab = xTabItemPad;
-                numericBoxPadDn.Focus();
+                MessageBox.Show(Functions.GetTranslatedMessage(352, "Bottom padding distance must be a multiple of horizontal grid lines spacing") + "(=" + ntxbHorzLinesSpacing.IntValue + ")", "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                tabControl1.SelectedTab = tabPage5;
+                ntxbGridPaddingBottom.Focus();
                 return;
             }
-            if ((numericBoxPadAll.DoubleValue == 0) && (numericBoxPadS.DoubleValue == 0))
+            if ((ntxbOffsetDistLeft.DoubleValue == 0) && (ntxbOffsetDistRight.DoubleValue == 0))
             {
                 MessageBox.Show(Functions.GetTranslatedMessage(353, "Offset distance left or right must be non zero."), "CAD-Earth", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                xTabControlGeneral.SelectedTab = xTabItemProfile;
-                numericBoxPadAll.Focus();
+                tabControl1.SelectedTab = tabPage3;
+                ntxbOffsetDistLeft.Focus();
                 return;
             }
 
             _LISPresult += "(";
-            _LISPresult += "(" + numericBoxE1.DoubleValue + " " + numericBoxE2.DoubleValue + ")";
-            _LISPresult += " (" + numericBoxS1.DoubleValue + " " + numericBoxS2.DoubleValue + ")";
-            _LISPresult += checkBoxS1.Checked ? " 1" : " 0";
-            _LISPresult += " (" + acColorButtonS.ColorIndex + " " + acColorButtonS.AcColor.R + " " + acColorButtonS.AcColor.G + " " + acColorButtonS.AcColor.B + ")";
-            _LISPresult += " \"" + textBoxX2.Text + "\"";
-            _LISPresult += " " + numericBoxS3.IntValue;
-            _LISPresult += checkBoxS2.Checked ? " 1" : " 0";
-            _LISPresult += " " + textBoxX5.DoubleVal;
-            _LISPresult += " " + numericBoxS6.DoubleValue;
-            _LISPresult += " \"" + textBoxX1.Text+"\"";
-            _LISPresult += " " + numericBoxS5.DoubleValue;
-            _LISPresult += " " + (int)numericBoxS7.Value;
-            _LISPresult += " (" + acColorButtonS2.ColorIndex + " " + acColorButtonS2.AcColor.R + " " + acColorButtonS2.AcColor.G + " " + acColorButtonS2.AcColor.B + ")";
-            _LISPresult += " \"" + textBoxX7.Text + "\"";
-            _LISPresult += " \"" + textBoxX6.Text + "\"";
-            _LISPresult += " " + numericBoxPadAll.DoubleValue;
-            _LISPresult += " " + numericBoxPadS.DoubleValue;
-            _LISPresult += checkBoxS4.Checked ? " 1" : " 0";
-            _LISPresult += checkBoxS3.Checked ? " 1" : " 0";
-            _LISPresult += " " + numericBoxOffset4.IntValue;
-            _LISPresult += " " + numericBoxOffset1.DoubleValue;
-            _LISPresult += " " + (int)numericBoxOffset3.Value;
-            _LISPresult += " (" + acColorButtonOffset.ColorIndex + " " + acColorButtonOffset.AcColor.R + " " + acColorButtonOffset.AcColor.G + " " + acColorButtonOffset.AcColor.B + ")";
-            _LISPresult += " \"" + textBoxOffset1.Text + "\"";
-            _LISPresult += " \"" + textBoxOffset2.Text + "\"";
-            _LISPresult += checkBoxS9.Checked ? " 1" : " 0";
-            _LISPresult += checkBoxS10.Checked ? " 1" : " 0";
-            _LISPresult += " " + numericBoxElevation4.IntValue;
-            _LISPresult += " " + numericBoxOffset2.DoubleValue;
-            _LISPresult += " " + (int)numericBoxOffset8.Value;
-            _LISPresult += " (" + acColorButtonOffset1.ColorIndex + " " + acColorButtonOffset1.AcColor.R + " " + acColorButtonOffset1.AcColor.G + " " + acColorButtonOffset1.AcColor.B + ")";
-            _LISPresult += " \"" + textBoxOffset3.Text + "\"";
-            _LISPresult += " \"" + textBoxOffset4.Text + "\"";
-            _LISPresult += checkBoxS11.Checked ? " 1" : " 0";
-            _LISPresult += " " + numericBoxS4.IntValue.ToString(Interface._cInfoEnUS);
-            _LISPresult += " " + numericBoxE4.IntValue.ToString(Interface._cInfoEnUS);
-            _LISPresult += " " + numericBoxPadInf.IntValue.ToString(Interface._cInfoEnUS);
-            _LISPresult += " " + numericBoxPadSup.IntValue.ToString(Interface._cInfoEnUS);
-            _LISPresult += " " + numericBoxPadUp.IntValue.ToString(Interface._cInfoEnUS);
-            _LISPresult += " " + numericBoxPadDn.IntValue.ToString(Interface._cInfoEnUS);
-            _LISPresult += " (" + acColorButtonS3.ColorIndex + " " + acColorButtonS3.AcColor.R + " " + acColorButtonS3.AcColor.G + " " + acColorButtonS3.AcColor.B + ")";
-            _LISPresult += " \"" + textBoxX8.Text + "\"";
-            _LISPresult += " (" + acColorButtonS8.ColorIndex + " " + acColorButtonS8.AcColor.R + " " + acColorButtonS8.AcColor.G + " " + acColorButtonS8.AcColor.B + ")";
-            _LISPresult += " (" + acColorButtonS4.ColorIndex + " " + acColorButtonS4.AcColor.R + " " + acColorButtonS4.AcColor.G + " " + acColorButtonS4.AcColor.B + ")";
-            _LISPresult += " \"" + textBoxL3.Text + "\"";
-            _LISPresult += " " + numericBoxL1.DoubleValue;
-            _LISPresult += " " + numericBoxL2.DoubleValue;
-            _LISPresult += " " + numericBoxL3.DoubleValue;
-            _LISPresult += " " + (int)numericBoxL7.Value;
-            _LISPresult += " (" + acColorButtonS5.ColorIndex + " " + acColorButtonS5.AcColor.R + " " + acColorButtonS5.AcColor.G + " " + acColorButtonS5.AcColor.B + ")";
-            _LISPresult += " \"" + textBoxL5.Text + "\"";
-            _LISPresult += " \"" + textBoxL6.Text + "\"";
-            _LISPresult += " " + (checkBoxS12.Checked ? "1" : "0");
-            _LISPresult += " " + numericBoxL4.DoubleValue;
-            _LISPresult += " " + numericBoxL5.DoubleValue;
-            _LISPresult += " " + (checkBoxS6.Checked ? "1" : "0");
-            _LISPresult += " " + (checkBoxS8.Checked ? "1" : "0");
-            _LISPresult += " " + (checkBoxS7.Checked ? "1" : "0");
-            _LISPresult += " " + (checkBoxS5.Checked ? "1" : "0");
-            _LISPresult += " " + numericBoxP2.DoubleValue;
-            _LISPresult += " " + (int)numericBoxL8.Value;
-            _LISPresult += " (" + acColorButtonS6.ColorIndex + " " + acColorButtonS6.AcColor.R + " " + acColorButtonS6.AcColor.G + " " + acColorButtonS6.AcColor.B + ")";
-            _LISPresult += " \"" + textBoxL9.Text + "\"";
-            _LISPresult += " \"" + textBoxL7.Text + "\"";
-            _LISPresult += checkBoxS14.Checked ? " 1" : (acRadioButtonS3.Checked ? " 2" : " 3");
-            _LISPresult += " (" + numericBoxO1.DoubleValue + " " + numericBoxO2.DoubleValue + ")";
-            _LISPresult += checkBoxS28.Checked ? " 1" : " 0";
-            _LISPresult += " \"" + textBoxS30.Text + "\"";
-            _LISPresult += " \"" + textBoxS31.Text + "\"";
-            _LISPresult += checkBoxS15.Checked ? " 1" : " 0";
-            _LISPresult += checkBoxS16.Checked ? " 1" : " 0";
-            _LISPresult += " \"" + textBoxS33.Text + "\"";
-            _LISPresult += " \"" + textBoxS34.Text + "\"";
-            _LISPresult += " " + numericBoxS29.DoubleValue;
-            _LISPresult += " (" + acColorButtonS7.ColorIndex + " " + acColorButtonS7.AcColor.R + " " + acColorButtonS7.AcColor.G + " " + acColorButtonS7.AcColor.B + ")";
-            _LISPresult += " \"" + textBoxS35.Text + "\"";
-            _LISPresult += " \"" + textBoxS36.Text + "\"";
-            _LISPresult += " \"" + textBoxS46.Text + "\"";
-            _LISPresult += " \"" + textBoxS47.Text + "\"";
+            _LISPresult += "(" + ntxbSectionHScale.DoubleValue + " " + ntxbSectionHScaleEquals.DoubleValue + ")";
+            _LISPresult += " (" + ntxbSectionVScale.DoubleValue + " " + ntxbSectionVScaleEquals.DoubleValue + ")";
+            _LISPresult += rbtnSectionUnitsFeet.Checked ? " 1" : " 0";
+            _LISPresult += " (" + cboSectionColor.ColorIndex + " " + cboSectionColor.AcColor.R + " " + cboSectionColor.AcColor.G + " " + cboSectionColor.AcColor.B + ")";
+            _LISPresult += " \"" + cboSectionLayer.Text + "\"";
+            _LISPresult += " " + ntxbNSectionsPerCol.IntValue;
+            _LISPresult += chkUpdateExistingSections.Checked ? " 1" : " 0";
+            _LISPresult += " " + ntxbInitialStation.DoubleVal;
+            _LISPresult += " " + ntxbDistBetweenStations.DoubleValue;
+            _LISPresult += " \"" + txbStationPrefix.Text+"\"";
+            _LISPresult += " " + ntxbStationTextSize.DoubleValue;
+            _LISPresult += " " + (int)numStationDecimalPlaces.Value;
+            _LISPresult += " (" + cboStationTextColor.ColorIndex + " " + cboStationTextColor.AcColor.R + " " + cboStationTextColor.AcColor.G + " " + cboStationTextColor.AcColor.B + ")";
+            _LISPresult += " \"" + cboStationTextLayer.Text + "\"";
+            _LISPresult += " \"" + cboStationTextStyle.Text + "\"";
+            _LISPresult += " " + ntxbOffsetDistLeft.DoubleValue;
+            _LISPresult += " " + ntxbOffsetDistRight.DoubleValue;
+            _LISPresult += chkbAnnotateOffsetDist.Checked ? " 1" : " 0";
+            _LISPresult += rbtnOffsetTextHorz.Checked ? " 1" : " 0";
+            _LISPresult += " " + ntxbDistBetweenOffsetText.IntValue;
+            _LISPresult += " " + ntxbOffsetTextSize.DoubleValue;
+            _LISPresult += " " + (int)numOffsetDecimalPlaces.Value;
+            _LISPresult += " (" + cboOffsetTextColor.ColorIndex + " " + cboOffsetTextColor.AcColor.R + " " + cboOffsetTextColor.AcColor.G + " " + cboOffsetTextColor.AcColor.B + ")";
+            _LISPresult += " \"" + cboOffsetTextLayer.Text + "\"";
+            _LISPresult += " \"" + cboOffsetTextStyle.Text + "\"";
+            _LISPresult += chkbAnnotateGridElevations.Checked ? " 1" : " 0";
+            _LISPresult += rbtnElevationTextHorz.Checked ? " 1" : " 0";
+            _LISPresult += " " + ntxbDistBetweenElevationText.IntValue;
+            _LISPresult += " " + ntxbElevationTextSize.DoubleValue;
+            _LISPresult += " " + (int)numElevationDecimalPlaces.Value;
+            _LISPresult += " (" + cboElevationTextColor.ColorIndex + " " + cboElevationTextColor.AcColor.R + " " + cboElevationTextColor.AcColor.G + " " + cboElevationTextColor.AcColor.B + ")";
+            _LISPresult += " \"" + cboElevationTextLayer.Text + "\"";
+            _LISPresult += " \"" + cboElevationTextStyle.Text + "\"";
+            _LISPresult += chkbDrawGrid.Checked ? " 1" : " 0";
+            _LISPresult += " " + ntxbVertLinesSpacing.IntValue.ToString(Interface._cInfoEnUS);
+            _LISPresult += " " + ntxbHorzLinesSpacing.IntValue.ToString(Interface._cInfoEnUS);
+            _LISPresult += " " + ntxbGridPaddingLeft.IntValue.ToString(Interface._cInfoEnUS);
+            _LISPresult += " " + ntxbGridPaddingRight.IntValue.ToString(Interface._cInfoEnUS);
+            _LISPresult += " " + ntxbGridPaddingTop.IntValue.ToString(Interface._cInfoEnUS);
+            _LISPresult += " " + ntxbGridPaddingBottom.IntValue.ToString(Interface._cInfoEnUS);
+            _LISPresult += " (" + cboGridLinesColor.ColorIndex + " " + cboGridLinesColor.AcColor.R + " " + cboGridLinesColor.AcColor.G + " " + cboGridLinesColor.AcColor.B + ")";
+            _LISPresult += " \"" + cboGridLinesLayer.Text + "\"";
+            _LISPresult += " (" + cboGridFrameColor.ColorIndex + " " + cboGridFrameColor.AcColor.R + " " + cboGridFrameColor.AcColor.G + " " + cboGridFrameColor.AcColor.B + ")";
+            _LISPresult += " (" + cboStationLineColor.ColorIndex + " " + cboStationLineColor.AcColor.R + " " + cboStationLineColor.AcColor.G + " " + cboStationLineColor.AcColor.B + ")";
+            _LISPresult += " \"" + cboStationLineLayer.Text + "\"";
+            _LISPresult += " " + ntxbStaLineOffsetDistLeft.DoubleValue;
+            _LISPresult += " " + ntxbStaLineOffsetDistRight.DoubleValue;
+            _LISPresult += " " + ntxbStaLineTextSize.DoubleValue;
+            _LISPresult += " " + (int)numStaLineTextDecimalPlaces.Value;
+            _LISPresult += " (" + cboStaLineTextColor.ColorIndex + " " + cboStaLineTextColor.AcColor.R + " " + cboStaLineTextColor.AcColor.G + " " + cboStaLineTextColor.AcColor.B + ")";
+            _LISPresult += " \"" + cboStaLineTextLayer.Text + "\"";
+            _LISPresult += " \"" + cboStaLineTextStyle.Text + "\"";
+            _LISPresult += " " + (chkTallestSectAsRef.Checked ? "1" : "0");
+            _LISPresult += " " + ntxbGapBetweenRows.DoubleValue;
+            _LISPresult += " " + ntxbGapBetweenCols.DoubleValue;
+            _LISPresult += " " + (chkAnnotateElevOffAtSectionCL.Checked ? "1" : "0");
+            _LISPresult += " " + (chkAnnotateElevOffsetAtSectionEnds.Checked ? "1" : "0");
+            _LISPresult += " " + (chkAnnotateElevOffsetAtEachVertex.Checked ? "1" : "0");
+            _LISPresult += " " + (chkDrawGridFrame.Checked ? "1" : "0");
+            _LISPresult += " " + ntxbElevOffsetTxSize.DoubleValue;
+            _LISPresult += " " + (int)numElevOffsetTxDec.Value;
+            _LISPresult += " (" + cboElevOffsetTxColor.ColorIndex + " " + cboElevOffsetTxColor.AcColor.R + " " + cboElevOffsetTxColor.AcColor.G + " " + cboElevOffsetTxColor.AcColor.B + ")";
+            _LISPresult += " \"" + cboElevOffsetTxLayer.Text + "\"";
+            _LISPresult += " \"" + cboElevOffsetTxStyle.Text + "\"";
+            _LISPresult += rbtnStaTxAlignLeft.Checked ? " 1" : (rbtnStaTxAlignCenter.Checked ? " 2" : " 3");
+            _LISPresult += " (" + ntxbPlanViewScale.DoubleValue + " " + ntxbPlanViewScaleEquals.DoubleValue + ")";
+            _LISPresult += chkbStackedElevOffAnnotations.Checked ? " 1" : " 0";
+            _LISPresult += " \"" + txbElevAnnotationTxPrefix.Text + "\"";
+            _LISPresult += " \"" + txbElevAnnotationTxSuffix.Text + "\"";
+            _LISPresult += chkbAnnotateSectHScale.Checked ? " 1" : " 0";
+            _LISPresult += chkbAnnotateSectVScale.Checked ? " 1" : " 0";
+            _LISPresult += " \"" + txbSectHScaleTxPrefix.Text + "\"";
+            _LISPresult += " \"" + txbSectVScaleTxPrefix.Text + "\"";
+            _LISPresult += " " + ntxbSectScaleTxSize.DoubleValue;
+            _LISPresult += " (" + cboSectScaleTxColor.ColorIndex + " " + cboSectScaleTxColor.AcColor.R + " " + cboSectScaleTxColor.AcColor.G + " " + cboSectScaleTxColor.AcColor.B + ")";
+            _LISPresult += " \"" + cboSectScaleTxLayer.Text + "\"";
+            _LISPresult += " \"" + cboSectScaleTxStyle.Text + "\"";
+            _LISPresult += " \"" + txbOffAnnotationTxPrefix.Text + "\"";
+            _LISPresult += " \"" + txbOffAnnotationTxSuffix.Text + "\"";
             _LISPresult += ")";
 
-            updateOptions();
+            SaveOptions();
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

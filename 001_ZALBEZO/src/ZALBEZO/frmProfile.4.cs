@@ -1610,6 +1610,8 @@ namespace ZALBEZO
 		/// </summary>
 		private NumericUpDown numElevAnnotationDecPlaces;
 
+		private AcNumericFBox ntxbElevAnnotationTxSize;
+
 		private Label label33;
 
 		private AcColorComboBox cboElevAnnotationTxColor;

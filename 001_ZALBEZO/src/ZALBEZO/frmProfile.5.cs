@@ -20,23 +20,30 @@ namespace ZALBEZO
         /// each system keeps its own suffix. Every text change overwrites the held value; an empty
         /// box is stored as an empty suffix.
         /// </summary>
-        private void cmbUnitSystem_TextChanged(object sender, EventArgs e)
+        private void txbElevAnnotationTxSuffix_TextChanged(object sender, EventArgs e)
         {
             // Any state other than Feet checked, including neither button checked, is treated as
             // the other unit system.
-            if (this.rbFeet.Checked == true)
+            if (this.rbtnProfileUnitsFeet.Checked == true)
             {
                 // Under the Feet button, the box's current text is kept in m_metersOrFeet_Hold;
                 // under Meters it goes to m_feetOrMeters_Hold. Which field is written depends only
-                // on rbFeet at the moment the text changes, so the order in which the radio
+                // on rbtnProfileUnitsFeet at the moment the text changes, so the order in which the radio
                 // buttons and the suffix box update decides which slot is overwritten.
-                m_metersOrFeet_Hold = this.txtElevAnnotationTxSuffix.Text;
+                m_metersOrFeet_Hold = this.txbElevAnnotationTxSuffix.Text;
             }
             else
             {
-                m_feetOrMeters_Hold = this.txtElevAnnotationTxSuffix.Text;
+                m_feetOrMeters_Hold = this.txbElevAnnotationTxSuffix.Text;
             }
         }
+
+        /// <summary>
+        /// The suffix held for feet (m_metersOrFeet_Hold) and for meters (m_feetOrMeters_Hold);
+        /// the unit toggle puts the held one back into the box. Each starts as its unit's caption.
+        /// </summary>
+        private string m_metersOrFeet_Hold = Functions.GetTranslatedMessage(94, "ft.");
+        private string m_feetOrMeters_Hold = Functions.GetTranslatedMessage(355, "m.");
 
         #endregion
 
@@ -58,147 +65,147 @@ namespace ZALBEZO
                 // program rather than in a per-user location.
                 Profile profileINIfile = new Xml(Functions.GetAppPath() + "\\AppConfig.cfg");
 
-                profileINIfile.SetValue("Profiles", "HorizontalScale", this.txtProfileHScale.DoubleValue);
-                profileINIfile.SetValue("Profiles", "HorizontalScaleTo", this.txtProfileHScaleTo.DoubleValue);
-                profileINIfile.SetValue("Profiles", "VerticalScale", this.txtProfileVScale.DoubleValue);
-                profileINIfile.SetValue("Profiles", "VerticalScaleTo", this.txtProfileVScaleTo.DoubleValue);
+                profileINIfile.SetValue("Profiles", "HorizontalScale", this.ntxbProfileHScale.DoubleValue);
+                profileINIfile.SetValue("Profiles", "HorizontalScaleTo", this.ntxbProfileHScaleEquals.DoubleValue);
+                profileINIfile.SetValue("Profiles", "VerticalScale", this.ntxbProfileVScale.DoubleValue);
+                profileINIfile.SetValue("Profiles", "VerticalScaleTo", this.ntxbProfileVScaleEquals.DoubleValue);
                 // Both radio states are stored, not one flag, so whatever reads these keys can
                 // find both false or both true if the file is edited by hand.
-                profileINIfile.SetValue("Profiles", "UnitsFeet", this.rbFeet.Checked);
-                profileINIfile.SetValue("Profiles", "UnitsMeters", this.rbMeters.Checked);
+                profileINIfile.SetValue("Profiles", "UnitsFeet", this.rbtnProfileUnitsFeet.Checked);
+                profileINIfile.SetValue("Profiles", "UnitsMeters", this.rbtnProfileUnitsMeters.Checked);
 
                 // Colours are stored twice: as the ColorIndex and as the red, green and blue bytes
                 // of AcColor. Both forms come from the same control at the same moment, so they
                 // agree when written; the same pattern repeats for every colour below.
-                profileINIfile.SetValue("Profiles", "ProfileColorIndex", this.ccProfileColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "ProfileColorRed", this.ccProfileColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "ProfileColorGreen", this.ccProfileColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "ProfileColorBlue", this.ccProfileColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "ProfileLayer", this.ddmProfileLayer.Text);
+                profileINIfile.SetValue("Profiles", "ProfileColorIndex", this.cboProfileColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "ProfileColorRed", this.cboProfileColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "ProfileColorGreen", this.cboProfileColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "ProfileColorBlue", this.cboProfileColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "ProfileLayer", this.cboProfileLayer.Text);
                 // This one control is read through DoubleVal while the other numeric boxes use
                 // DoubleValue.
-                profileINIfile.SetValue("Profiles", "ProfileInitialStation", this.txtProfileInitStation.DoubleVal);
-                profileINIfile.SetValue("Profiles", "UpdateExistingProfile", this.cbmUpdateExistProfile.Checked);
+                profileINIfile.SetValue("Profiles", "ProfileInitialStation", this.ntxbInitialStation.DoubleVal);
+                profileINIfile.SetValue("Profiles", "UpdateExistingProfile", this.chkbUpdateExistingProfile.Checked);
 
-                profileINIfile.SetValue("Profiles", "StationTxAnnotate", this.cbmStationTxAnnotate.Checked);
+                profileINIfile.SetValue("Profiles", "StationTxAnnotate", this.chkbAnnotateStations.Checked);
                 // Chainage and distance formats are saved as two separate booleans taken from the
                 // paired radio buttons; horizontal and vertical orientation is handled the same
                 // way just below.
-                profileINIfile.SetValue("Profiles", "StationTxFormatChainage", this.rbStationFormatChainage.Checked);
-                profileINIfile.SetValue("Profiles", "StationTxFormatDistance", this.rbStationFormatDistance.Checked);
-                profileINIfile.SetValue("Profiles", "StationTxHorizontal", this.rbStationHoriz.Checked);
-                profileINIfile.SetValue("Profiles", "StationTxVertical", this.rbStationVert.Checked);
-                profileINIfile.SetValue("Profiles", "StationTxDist", this.txtStationTxDist.DoubleValue);
-                profileINIfile.SetValue("Profiles", "StationTxSize", this.txtStationTxSize.DoubleValue);
+                profileINIfile.SetValue("Profiles", "StationTxFormatChainage", this.rbtnStationFormatChainage.Checked);
+                profileINIfile.SetValue("Profiles", "StationTxFormatDistance", this.rbtnStationFormatDistance.Checked);
+                profileINIfile.SetValue("Profiles", "StationTxHorizontal", this.rbtnStationTextHorz.Checked);
+                profileINIfile.SetValue("Profiles", "StationTxVertical", this.rbtnStationTextVert.Checked);
+                profileINIfile.SetValue("Profiles", "StationTxDist", this.ntxbDistBetweenStationText.DoubleValue);
+                profileINIfile.SetValue("Profiles", "StationTxSize", this.ntxbStationTextSize.DoubleValue);
                 // NumericUpDown.Value is a decimal, so decimal places are stored through the
                 // decimal overload rather than as an integer.
-                profileINIfile.SetValue("Profiles", "StationTxDecimalPlaces", this.nudStationTxDecPlaces.Value);
-                profileINIfile.SetValue("Profiles", "StationTxColorIndex", this.ccStationTxColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "StationTxColorRed", this.ccStationTxColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "StationTxColorGreen", this.ccStationTxColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "StationTxColorBlue", this.ccStationTxColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "StationTxLayer", this.ddmStationTxLayer.Text);
-                profileINIfile.SetValue("Profiles", "StationTxStyle", this.ddmStationTxStyle.Text);
+                profileINIfile.SetValue("Profiles", "StationTxDecimalPlaces", this.numStationDecimalPlaces.Value);
+                profileINIfile.SetValue("Profiles", "StationTxColorIndex", this.cboStationTextColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "StationTxColorRed", this.cboStationTextColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "StationTxColorGreen", this.cboStationTextColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "StationTxColorBlue", this.cboStationTextColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "StationTxLayer", this.cboStationTextLayer.Text);
+                profileINIfile.SetValue("Profiles", "StationTxStyle", this.cboStationTextStyle.Text);
 
-                profileINIfile.SetValue("Profiles", "ElevTxAnnotate", this.ckElevAnnotate.Checked);
-                profileINIfile.SetValue("Profiles", "ElevTxHorizontal", this.rbElevHoriz.Checked);
-                profileINIfile.SetValue("Profiles", "ElevTxVertical", this.rbElevVert.Checked);
-                profileINIfile.SetValue("Profiles", "ElevTxDist", this.txtElevTxDist.DoubleValue);
-                profileINIfile.SetValue("Profiles", "ElevTxSize", this.txtElevTxSize.DoubleValue);
-                profileINIfile.SetValue("Profiles", "ElevTxDecimalPlaces", this.nudElevTxDecPlaces.Value);
-                profileINIfile.SetValue("Profiles", "ElevTxColorIndex", this.ccElevTxColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "ElevTxColorRed", this.ccElevTxColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "ElevTxColorGreen", this.ccElevTxColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "ElevTxColorBlue", this.ccElevTxColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "ElevTxLayer", this.ddmElevTxLayer.Text);
-                profileINIfile.SetValue("Profiles", "ElevTxStyle", this.ddmElevTxStyle.Text);
+                profileINIfile.SetValue("Profiles", "ElevTxAnnotate", this.chkbAnnotateElevations.Checked);
+                profileINIfile.SetValue("Profiles", "ElevTxHorizontal", this.rbtnElevationTextHorz.Checked);
+                profileINIfile.SetValue("Profiles", "ElevTxVertical", this.rbtnElevationTextVert.Checked);
+                profileINIfile.SetValue("Profiles", "ElevTxDist", this.ntxbDistBetweenElevationText.DoubleValue);
+                profileINIfile.SetValue("Profiles", "ElevTxSize", this.ntxbElevationTextSize.DoubleValue);
+                profileINIfile.SetValue("Profiles", "ElevTxDecimalPlaces", this.numElevationDecimalPlaces.Value);
+                profileINIfile.SetValue("Profiles", "ElevTxColorIndex", this.cboElevationTextColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "ElevTxColorRed", this.cboElevationTextColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "ElevTxColorGreen", this.cboElevationTextColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "ElevTxColorBlue", this.cboElevationTextColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "ElevTxLayer", this.cboElevationTextLayer.Text);
+                profileINIfile.SetValue("Profiles", "ElevTxStyle", this.cboElevationTextStyle.Text);
 
-                profileINIfile.SetValue("Profiles", "GridDraw", this.cbmGridDraw.Checked);
-                profileINIfile.SetValue("Profiles", "GridVLinesDist", this.txtGridVLinesDist.DoubleValue);
-                profileINIfile.SetValue("Profiles", "GridHLinesDist", this.txtGridHLinesDist.DoubleValue);
-                profileINIfile.SetValue("Profiles", "GridPaddingLeft", this.txtGridPaddingLeft.DoubleValue);
-                profileINIfile.SetValue("Profiles", "GridPaddingRight", this.txtGridPaddingRight.DoubleValue);
-                profileINIfile.SetValue("Profiles", "GridPaddingTop", this.txtGridPaddingTop.DoubleValue);
-                profileINIfile.SetValue("Profiles", "GridPaddingBottom", this.txtGridPaddingBottom.DoubleValue);
-                profileINIfile.SetValue("Profiles", "GridLinesColorIndex", this.ccGridLinesColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "GridLinesColorRed", this.ccGridLinesColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "GridLinesColorGreen", this.ccGridLinesColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "GridLinesColorBlue", this.ccGridLinesColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "GridLinesLayer", this.ddmGridLinesLayer.Text);
-                profileINIfile.SetValue("Profiles", "GridFrameColorIndex", this.ccGridFrameColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "GridFrameColorRed", this.ccGridFrameColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "GridFrameColorGreen", this.ccGridFrameColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "GridFrameColorBlue", this.ccGridFrameColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "GridDraw", this.chkbDrawGrid.Checked);
+                profileINIfile.SetValue("Profiles", "GridVLinesDist", this.ntxbVertLinesSpacing.DoubleValue);
+                profileINIfile.SetValue("Profiles", "GridHLinesDist", this.ntxbHorzLinesSpacing.DoubleValue);
+                profileINIfile.SetValue("Profiles", "GridPaddingLeft", this.ntxbGridPaddingLeft.DoubleValue);
+                profileINIfile.SetValue("Profiles", "GridPaddingRight", this.ntxbGridPaddingRight.DoubleValue);
+                profileINIfile.SetValue("Profiles", "GridPaddingTop", this.ntxbGridPaddingTop.DoubleValue);
+                profileINIfile.SetValue("Profiles", "GridPaddingBottom", this.ntxbGridPaddingBottom.DoubleValue);
+                profileINIfile.SetValue("Profiles", "GridLinesColorIndex", this.cboGridLinesColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "GridLinesColorRed", this.cboGridLinesColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "GridLinesColorGreen", this.cboGridLinesColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "GridLinesColorBlue", this.cboGridLinesColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "GridLinesLayer", this.cboGridLinesLayer.Text);
+                profileINIfile.SetValue("Profiles", "GridFrameColorIndex", this.cboGridFrameColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "GridFrameColorRed", this.cboGridFrameColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "GridFrameColorGreen", this.cboGridFrameColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "GridFrameColorBlue", this.cboGridFrameColor.AcColor.B);
 
-                profileINIfile.SetValue("Profiles", "StaLinesDraw", this.cbmStaLinesDraw.Checked);
+                profileINIfile.SetValue("Profiles", "StaLinesDraw", this.chkDrawStationLines.Checked);
                 // The key is named StaLinesPlanViewScale while the control is
-                // txtStaLinesScaleFrom; anything that loads the value back must use this key name,
+                // ntxbPlanViewScale; anything that loads the value back must use this key name,
                 // not the control name.
-                profileINIfile.SetValue("Profiles", "StaLinesPlanViewScale", this.txtStaLinesScaleFrom.DoubleValue);
-                profileINIfile.SetValue("Profiles", "StaLinesPlanViewScaleTo", this.txtStaLinesScaleTo.DoubleValue);
-                profileINIfile.SetValue("Profiles", "StaLinesColorIndex", this.ccStaLinesColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "StaLinesColorRed", this.ccStaLinesColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "StaLinesColorGreen", this.ccStaLinesColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "StaLinesColorBlue", this.ccStaLinesColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "StaLinesLayer", this.ddmStaLinesLayer.Text);
-                profileINIfile.SetValue("Profiles", "StaLinesOffsetDistLeft", this.txtStaLinesStaOffsetDistLeft.DoubleValue);
-                profileINIfile.SetValue("Profiles", "StaLinesOffsetDistRight", this.txtStaLinesStaOffsetDistRight.DoubleValue);
+                profileINIfile.SetValue("Profiles", "StaLinesPlanViewScale", this.ntxbPlanViewScale.DoubleValue);
+                profileINIfile.SetValue("Profiles", "StaLinesPlanViewScaleTo", this.ntxbPlanViewScaleEquals.DoubleValue);
+                profileINIfile.SetValue("Profiles", "StaLinesColorIndex", this.cboStationLineColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "StaLinesColorRed", this.cboStationLineColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "StaLinesColorGreen", this.cboStationLineColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "StaLinesColorBlue", this.cboStationLineColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "StaLinesLayer", this.cboStationLineLayer.Text);
+                profileINIfile.SetValue("Profiles", "StaLinesOffsetDistLeft", this.ntxbStaLineOffsetDistLeft.DoubleValue);
+                profileINIfile.SetValue("Profiles", "StaLinesOffsetDistRight", this.ntxbStaLineOffsetDistRight.DoubleValue);
 
-                profileINIfile.SetValue("Profiles", "StaLinesTxSize", this.txtStaLinesTxSize.DoubleValue);
-                profileINIfile.SetValue("Profiles", "StaLinesTxDecimalPlaces", this.nudStaLinesTxDecPlaces.Value);
-                profileINIfile.SetValue("Profiles", "StaLinesTxColorIndex", this.ccStaLinesTxColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "StaLinesTxColorRed", this.ccStaLinesTxColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "StaLinesTxColorGreen", this.ccStaLinesTxColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "StaLinesTxColorBlue", this.ccStaLinesTxColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "StaLinesTxLayer", this.ddmStaLinesTxLayer.Text);
-                profileINIfile.SetValue("Profiles", "StaLinesTxStyle", this.ddmStaLinesTxStyle.Text);
+                profileINIfile.SetValue("Profiles", "StaLinesTxSize", this.ntxbStaLineTextSize.DoubleValue);
+                profileINIfile.SetValue("Profiles", "StaLinesTxDecimalPlaces", this.numStaLineTextDecimalPlaces.Value);
+                profileINIfile.SetValue("Profiles", "StaLinesTxColorIndex", this.cboStaLineTextColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "StaLinesTxColorRed", this.cboStaLineTextColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "StaLinesTxColorGreen", this.cboStaLineTextColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "StaLinesTxColorBlue", this.cboStaLineTextColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "StaLinesTxLayer", this.cboStaLineTextLayer.Text);
+                profileINIfile.SetValue("Profiles", "StaLinesTxStyle", this.cboStaLineTextStyle.Text);
 
-                profileINIfile.SetValue("Profiles", "ProfileCaption", this.txtProfileCaption.Text);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionAnnotate", this.cbmProfileCaptionAnnotate.Checked);
+                profileINIfile.SetValue("Profiles", "ProfileCaption", this.txbProfileName.Text);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionAnnotate", this.chkbAnnotateProfileName.Checked);
                 // Left, Center and Right alignment are each stored as their own boolean. Exactly
                 // one is true only while the radio group keeps exactly one checked.
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxAlignmentLeft", this.rbProfileCaptionTxAlignLeft.Checked);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxAlignmentCenter", this.rbProfileCaptionTxAlignCenter.Checked);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxAlignmentRight", this.rbProfileCaptionTxAlignRight.Checked);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxSize", this.txtProfileCaptionTxSize.DoubleValue);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxColorIndex", this.ccProfileCaptionTxColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxColorRed", this.ccProfileCaptionTxColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxColorGreen", this.ccProfileCaptionTxColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxColorBlue", this.ccProfileCaptionTxColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxLayer", this.ddmProfileCaptionTxLayer.Text);
-                profileINIfile.SetValue("Profiles", "ProfileCaptionTxStyle", this.ddmProfileCaptionTxStyle.Text);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxAlignmentLeft", this.rbtnProfileAnnotationTxLeft.Checked);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxAlignmentCenter", this.rbtnProfileAnnotationTxCenter.Checked);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxAlignmentRight", this.rbtnProfileAnnotationTxRight.Checked);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxSize", this.ntxbProfileNameTxSize.DoubleValue);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxColorIndex", this.cboProfileNameTxColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxColorRed", this.cboProfileNameTxColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxColorGreen", this.cboProfileNameTxColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxColorBlue", this.cboProfileNameTxColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxLayer", this.cboProfileNameTxLayer.Text);
+                profileINIfile.SetValue("Profiles", "ProfileCaptionTxStyle", this.cboProfileNameTxStyle.Text);
 
-                profileINIfile.SetValue("Profiles", "ElevAnnotationAtEachSta", this.cbmElevAnnotationAtEachSta.Checked);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationLineColorIndex", this.ccElevAnnotationLineColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationLineColorRed", this.ccElevAnnotationLineColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationLineColorGreen", this.ccElevAnnotationLineColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationLineColorBlue", this.ccElevAnnotationLineColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationLineLayer", this.ddmElevAnnotationLineLayer.Text);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxPrefix", this.txtElevAnnotationTxPrefix.Text);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationAtEachSta", this.chkbPlaceElevAnnotationsAtEachSta.Checked);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationLineColorIndex", this.cboElevAnnotationLineColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationLineColorRed", this.cboElevAnnotationLineColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationLineColorGreen", this.cboElevAnnotationLineColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationLineColorBlue", this.cboElevAnnotationLineColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationLineLayer", this.cboElevAnnotationLineLayer.Text);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxPrefix", this.txbElevAnnotationTxPrefix.Text);
                 // The suffix saved here is whatever the box shows at save time, for the unit
                 // system currently selected. The held value for the other system kept by
-                // cmbUnitSystem_TextChanged is not written to the file.
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxSuffix", this.txtElevAnnotationTxSuffix.Text);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxSize", this.txtElevAnnotationTxSize.DoubleValue);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxDecimalPlaces", this.nudElevAnnotationTxDecPlaces.Value);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxColorIndex", this.ccElevAnnotationTxColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxColorRed", this.ccElevAnnotationTxColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxColorGreen", this.ccElevAnnotationTxColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxColorBlue", this.ccElevAnnotationTxColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxLayer", this.ddmElevAnnotationTxLayer.Text);
-                profileINIfile.SetValue("Profiles", "ElevAnnotationTxStyle", this.ddmElevAnnotationTxStyle.Text);
+                // txbElevAnnotationTxSuffix_TextChanged is not written to the file.
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxSuffix", this.txbElevAnnotationTxSuffix.Text);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxSize", this.ntxbElevAnnotationTxSize.DoubleValue);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxDecimalPlaces", this.numElevAnnotationDecPlaces.Value);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxColorIndex", this.cboElevAnnotationTxColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxColorRed", this.cboElevAnnotationTxColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxColorGreen", this.cboElevAnnotationTxColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxColorBlue", this.cboElevAnnotationTxColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxLayer", this.cboElevAnnotationTxLayer.Text);
+                profileINIfile.SetValue("Profiles", "ElevAnnotationTxStyle", this.cboElevAnnotationTxStyle.Text);
 
-                profileINIfile.SetValue("Profiles", "ScaleHorzAnnotate", this.cbmHorzScaleAnnotate.Checked);
-                profileINIfile.SetValue("Profiles", "ScaleVertAnnotate", this.cbmVertScaleAnnotate.Checked);
-                profileINIfile.SetValue("Profiles", "ScaleHorzPrefix", this.txtHorzScaleTextPrefix.Text);
-                profileINIfile.SetValue("Profiles", "ScaleVertPrefix", this.txtVertScaleTextPrefix.Text);
-                profileINIfile.SetValue("Profiles", "ScaleTxSize", this.txtScaleTxSize.DoubleValue);
-                profileINIfile.SetValue("Profiles", "ScaleTxColorIndex", this.ccScaleTxColor.ColorIndex);
-                profileINIfile.SetValue("Profiles", "ScaleTxColorRed", this.ccScaleTxColor.AcColor.R);
-                profileINIfile.SetValue("Profiles", "ScaleTxColorGreen", this.ccScaleTxColor.AcColor.G);
-                profileINIfile.SetValue("Profiles", "ScaleTxColorBlue", this.ccScaleTxColor.AcColor.B);
-                profileINIfile.SetValue("Profiles", "ScaleTxLayer", this.ddmScaleTxLayer.Text);
-                profileINIfile.SetValue("Profiles", "ScaleTxStyle", this.ddmScaleTxStyle.Text);
+                profileINIfile.SetValue("Profiles", "ScaleHorzAnnotate", this.chkbAnnotateProfileHScale.Checked);
+                profileINIfile.SetValue("Profiles", "ScaleVertAnnotate", this.chkbAnnotateProfileVScale.Checked);
+                profileINIfile.SetValue("Profiles", "ScaleHorzPrefix", this.txbProfileHScaleTxPrefix.Text);
+                profileINIfile.SetValue("Profiles", "ScaleVertPrefix", this.txbProfileVScaleTxPrefix.Text);
+                profileINIfile.SetValue("Profiles", "ScaleTxSize", this.ntxbProfileHScaleTxSize.DoubleValue);
+                profileINIfile.SetValue("Profiles", "ScaleTxColorIndex", this.cboProfileHScaleTxColor.ColorIndex);
+                profileINIfile.SetValue("Profiles", "ScaleTxColorRed", this.cboProfileHScaleTxColor.AcColor.R);
+                profileINIfile.SetValue("Profiles", "ScaleTxColorGreen", this.cboProfileHScaleTxColor.AcColor.G);
+                profileINIfile.SetValue("Profiles", "ScaleTxColorBlue", this.cboProfileHScaleTxColor.AcColor.B);
+                profileINIfile.SetValue("Profiles", "ScaleTxLayer", this.cboProfileHScaleTxLayer.Text);
+                profileINIfile.SetValue("Profiles", "ScaleTxStyle", this.cboProfileHScaleTxStyle.Text);
 
             }
             catch

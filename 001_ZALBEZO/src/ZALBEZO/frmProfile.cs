@@ -6,6 +6,10 @@ namespace ZALBEZO
 {
 	public partial class frmProfile : System.Windows.Forms.Form
 	{
+		// These fields repeat, under generic names (cboLayer1 to 10, cboStyle1 to 6, checkBox1 to 9 ...),
+		// the controls that frmProfile.4.cs declares and its InitializeComponent creates; they stay out
+		// of the build. The code below names the layout's controls.
+#if GENERIC_CONTROL_NAMES
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage tabPage1;
 		private System.Windows.Forms.GroupBox groupBox1;
@@ -197,6 +201,7 @@ namespace ZALBEZO
 		private System.Windows.Forms.Label label74;
 		private System.Windows.Forms.Label label75;
 		private System.Windows.Forms.Button button3;
+#endif
 
 		string result = "";
 		string directory = "";
@@ -217,56 +222,60 @@ namespace ZALBEZO
 			// same layer in each. Duplicate names are added as they come.
 			foreach (string layer in layers)
 			{
-				cboLayer1.Items.Add(layer);
-				cboLayer2.Items.Add(layer);
-				cboLayer3.Items.Add(layer);
-				cboLayer4.Items.Add(layer);
-				cboLayer5.Items.Add(layer);
-				cboLayer6.Items.Add(layer);
-				cboLayer7.Items.Add(layer);
-				cboLayer10.Items.Add(layer);
-				cboLayer9.Items.Add(layer);
-				cboLayer8.Items.Add(layer);
+				cboStationTextLayer.Items.Add(layer);
+				cboProfileLayer.Items.Add(layer);
+				cboElevationTextLayer.Items.Add(layer);
+				cboGridLinesLayer.Items.Add(layer);
+				cboStaLineTextLayer.Items.Add(layer);
+				cboStationLineLayer.Items.Add(layer);
+				cboProfileNameTxLayer.Items.Add(layer);
+				cboProfileHScaleTxLayer.Items.Add(layer);
+				cboElevAnnotationLineLayer.Items.Add(layer);
+				cboElevAnnotationTxLayer.Items.Add(layer);
 			}
 
 			// This sets the shown text, not a selection, so the current layer shows even if it is
 			// not among the listed layers.
-			cboLayer1.Text = currentLayer;
-			cboLayer2.Text = currentLayer;
-			cboLayer3.Text = currentLayer;
-			cboLayer4.Text = currentLayer;
-			cboLayer5.Text = currentLayer;
-			cboLayer6.Text = currentLayer;
-			cboLayer7.Text = currentLayer;
-			cboLayer10.Text = currentLayer;
-			cboLayer9.Text = currentLayer;
-			cboLayer8.Text = currentLayer;
+			cboStationTextLayer.Text = currentLayer;
+			cboProfileLayer.Text = currentLayer;
+			cboElevationTextLayer.Text = currentLayer;
+			cboGridLinesLayer.Text = currentLayer;
+			cboStaLineTextLayer.Text = currentLayer;
+			cboStationLineLayer.Text = currentLayer;
+			cboProfileNameTxLayer.Text = currentLayer;
+			cboProfileHScaleTxLayer.Text = currentLayer;
+			cboElevAnnotationLineLayer.Text = currentLayer;
+			cboElevAnnotationTxLayer.Text = currentLayer;
 
 			// Only six style lists exist, and each gets the styles in the same order, so indexes
 			// line up across them.
 			foreach (string Style in textStyles)
 			{
-				cboStyle1.Items.Add(Style);
-				cboStyle2.Items.Add(Style);
-				cboStyle3.Items.Add(Style);
-				cboStyle4.Items.Add(Style);
-				cboStyle6.Items.Add(Style);
-				cboStyle5.Items.Add(Style);
+				cboStationTextStyle.Items.Add(Style);
+				cboElevationTextStyle.Items.Add(Style);
+				cboStaLineTextStyle.Items.Add(Style);
+				cboProfileNameTxStyle.Items.Add(Style);
+				cboProfileHScaleTxStyle.Items.Add(Style);
+				cboElevAnnotationTxStyle.Items.Add(Style);
 			}
 			// FindString matches by prefix, ignores case and returns the first hit. With items
 			// "Arial Bold" then "Arial", a current style of "Arial" selects "Arial Bold" at index
 			// 0. With no match it returns -1, which leaves the list with nothing selected rather
 			// than throwing.
-			cboStyle1.SelectedIndex = cboStyle1.FindString(currentStyle);
-			cboStyle2.SelectedIndex = cboStyle2.FindString(currentStyle);
-			cboStyle3.SelectedIndex = cboStyle3.FindString(currentStyle);
-			cboStyle4.SelectedIndex = cboStyle4.FindString(currentStyle);
-			cboStyle6.SelectedIndex = cboStyle6.FindString(currentStyle);
-			cboStyle5.SelectedIndex = cboStyle5.FindString(currentStyle);
+			cboStationTextStyle.SelectedIndex = cboStationTextStyle.FindString(currentStyle);
+			cboElevationTextStyle.SelectedIndex = cboElevationTextStyle.FindString(currentStyle);
+			cboStaLineTextStyle.SelectedIndex = cboStaLineTextStyle.FindString(currentStyle);
+			cboProfileNameTxStyle.SelectedIndex = cboProfileNameTxStyle.FindString(currentStyle);
+			cboProfileHScaleTxStyle.SelectedIndex = cboProfileHScaleTxStyle.FindString(currentStyle);
+			cboElevAnnotationTxStyle.SelectedIndex = cboElevAnnotationTxStyle.FindString(currentStyle);
+
+			// Translated captions (application.lng) come before the saved values, as in the other
+			// option forms, so saved prefix and suffix texts win over the translated defaults.
+			TranslateForm();
 
 			// This runs after the lists are filled and the defaults are set, so any value it
 			// assigns takes precedence over the current layer and style.
-			LoadSettings();
+			LoadFormData();
 			// This comes last so it sees the values loaded just before. The CheckedChanged
 			// handlers below react only to later changes.
 			UpdateGroupStates();
@@ -278,7 +287,7 @@ namespace ZALBEZO
 		/// </summary>
 		public string LispString => result;
 
-		private void cancel_Click(object sender, EventArgs e)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			// For a form shown with ShowDialog, this is the value the caller gets back, so a
 			// cancel is reported as Cancel. Close also ends a form shown modelessly.
@@ -286,25 +295,43 @@ namespace ZALBEZO
 			Close();
 		}
 
-		private void checkBox1_CheckedChanged(object sender, EventArgs e)
+		private void chkbAnnotateStations_CheckedChanged(object sender, EventArgs e)
 		{
 			// Disabling the group box disables every control inside it, so these options cannot be
 			// edited while the box is unchecked.
-			groupBox4.Enabled = checkBox1.Checked;
+			grpStationAnnotations.Enabled = chkbAnnotateStations.Checked;
 		}
 
-		private void checkBox2_CheckedChanged(object sender, EventArgs e)
+		private void chkbAnnotateElevations_CheckedChanged(object sender, EventArgs e)
 		{
 			// Disabling the group box disables every control inside it, so these options cannot be
 			// edited while the box is unchecked.
-			groupBox7.Enabled = checkBox2.Checked;
+			grpElevationAnnotations.Enabled = chkbAnnotateElevations.Checked;
 		}
 
-		private void checkBox3_CheckedChanged(object sender, EventArgs e)
+		private void chkbDrawGrid_CheckedChanged(object sender, EventArgs e)
 		{
 			// Disabling the group box disables every control inside it, so these options cannot be
 			// edited while the box is unchecked.
-			groupBox10.Enabled = checkBox3.Checked;
+			grpGrid.Enabled = chkbDrawGrid.Checked;
+		}
+
+		/// <summary>
+		/// Enables the three option groups as their check boxes stand, as the CheckedChanged
+		/// handlers above do on each later change.
+		/// </summary>
+		private void UpdateGroupStates()
+		{
+			grpStationAnnotations.Enabled = chkbAnnotateStations.Checked;
+			grpElevationAnnotations.Enabled = chkbAnnotateElevations.Checked;
+			grpGrid.Enabled = chkbDrawGrid.Checked;
+		}
+
+		/// <summary>
+		/// The layout wires a click on this caption; it has nothing to do.
+		/// </summary>
+		private void label21_Click(object sender, EventArgs e)
+		{
 		}
 	}
 }

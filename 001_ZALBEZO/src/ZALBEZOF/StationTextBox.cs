@@ -179,6 +179,10 @@ namespace ZALBEZO
 			sta=System.Math.Round(_val,_decimalPlaces)/divFactor;
 			off=_val-(((int)sta)*divFactor);
 			Text=((int)(sta)).ToString(Interface._cInfoEnUS)+"+"+off.ToString(stationFormat,Interface._cInfoEnUS);
+			// The "sta+off" text is formatted, not typed: setting it re-armed validation through
+			// OnTextChanged, and Mono validates every child when a form closes, where the formatted
+			// text fails to parse. Validation waits again for the user's next edit.
+			_enterValidatingEvent=false;
 		}
 
 		protected override void OnClick(System.EventArgs e)
