@@ -971,7 +971,7 @@ namespace ZALBEZO
         private void InitSettings()
         {
             _iconKey = "Points";
-            _iconLink = Functions.GetAppPath() + "\\Icons\\PlaceMarks\\Points\\pdmode32.png";
+            _iconLink = Functions.GetAppPath() + "\\Icons\\Placemarks\\Points\\pdmode32.png";
             string s = Path.GetFileName(_iconLink);
             string file = Functions.GetAppPath() + "\\Icons\\Placemarks\\" + _iconKey + "\\" + s;
             if (File.Exists(file))
