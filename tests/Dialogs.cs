@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Xunit;
 
 namespace ZALBEZO.Tests
 {
@@ -76,6 +78,36 @@ namespace ZALBEZO.Tests
         public static void Click(Form form, string button)
         {
             Find<Button>(form, button).PerformClick();
+        }
+
+        public static void SetNumber(Form form, string name, double value)
+        {
+            Control box = Find<Control>(form, name);
+            if (box is AcNumericFBox)
+                ((AcNumericFBox)box).DoubleValue = value;
+            else
+                ((NumericTextBox)box).DoubleValue = value;
+        }
+
+        /// <summary>
+        /// The top-level items of a LISP list: numbers, "strings" and (sublists), as written.
+        /// </summary>
+        public static List<string> Items(string lisp)
+        {
+            Assert.StartsWith("(", lisp);
+            Assert.EndsWith(")", lisp);
+            List<string> items = new List<string>();
+            foreach (Match m in Regex.Matches(lisp.Substring(1, lisp.Length - 2), "\"[^\"]*\"|\\([^()]*\\)|[^ ()\"]+"))
+                items.Add(m.Value);
+            return items;
+        }
+
+        /// <summary>
+        /// The text of a message box (Mono's MessageBoxForm keeps it in a field of its own).
+        /// </summary>
+        public static string MessageText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         }
     }
 }

@@ -19,28 +19,6 @@ namespace ZALBEZO.Tests
             return Dialogs.Answer(() => new Interface().CE_DrawProfileOptions(new object[] { "0", "Terrain" }, new object[] { "Standard" }, "Terrain", "Standard", 0), answers);
         }
 
-        static void SetNumber(Form form, string name, double value)
-        {
-            Control box = Dialogs.Find<Control>(form, name);
-            if (box is AcNumericFBox)
-                ((AcNumericFBox)box).DoubleValue = value;
-            else
-                ((NumericTextBox)box).DoubleValue = value;
-        }
-
-        /// <summary>
-        /// The top-level items of a LISP list: numbers, "strings" and (sublists), as written.
-        /// </summary>
-        static List<string> Items(string lisp)
-        {
-            Assert.StartsWith("(", lisp);
-            Assert.EndsWith(")", lisp);
-            List<string> items = new List<string>();
-            foreach (Match m in Regex.Matches(lisp.Substring(1, lisp.Length - 2), "\"[^\"]*\"|\\([^()]*\\)|[^ ()\"]+"))
-                items.Add(m.Value);
-            return items;
-        }
-
         [Fact]
         public void AcceptingGivesTheListAndTheSettingsAreReadBack()
         {
@@ -50,8 +28,8 @@ namespace ZALBEZO.Tests
             {
                 Dialogs.Find<TextBox>(f, "txbProfileName").Text = name;
                 Dialogs.Find<ComboBox>(f, "cboProfileLayer").SelectedItem = "0";
-                SetNumber(f, "ntxbProfileHScale", 2);
-                SetNumber(f, "ntxbProfileHScaleEquals", 250);
+                Dialogs.SetNumber(f, "ntxbProfileHScale", 2);
+                Dialogs.SetNumber(f, "ntxbProfileHScaleEquals", 250);
                 Dialogs.Find<RadioButton>(f, "rbtnProfileUnitsMeters").Checked = true;
                 Dialogs.Find<CheckBox>(f, "chkbAnnotateStations").Checked = false;
                 stationGroupOff = !Dialogs.Find<GroupBox>(f, "grpStationAnnotations").Enabled;
@@ -60,7 +38,7 @@ namespace ZALBEZO.Tests
 
             // Name, horizontal and vertical scale, feet (0: meters), profile colour and layer,
             // initial station, update existing, annotate stations ...
-            List<string> items = Items(lisp);
+            List<string> items = Dialogs.Items(lisp);
             Assert.Equal(70, items.Count);
             Assert.Equal("\"" + name + "\"", items[0]);
             Assert.Equal("(2 250)", items[1]);
@@ -141,14 +119,14 @@ namespace ZALBEZO.Tests
                     late.Start();
                     foreach (string name in new[] { "ntxbVertLinesSpacing", "ntxbHorzLinesSpacing", "ntxbDistBetweenStationText", "ntxbDistBetweenElevationText",
                                                     "ntxbGridPaddingLeft", "ntxbGridPaddingRight", "ntxbGridPaddingTop", "ntxbGridPaddingBottom" })
-                        SetNumber(f, name, 2);
-                    SetNumber(f, wrongBox, 3);
+                        Dialogs.SetNumber(f, name, 2);
+                    Dialogs.SetNumber(f, wrongBox, 3);
                     // Pressed from the dialog's own loop, so that the message box gets answered.
                     f.BeginInvoke((Action)(() => Dialogs.Click(f, "btnAccept")));
                 },
                 box =>
                 {
-                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    shown = Dialogs.MessageText(box);
                     caption = box.Text;
                     box.Close();
                 });

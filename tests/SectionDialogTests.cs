@@ -18,28 +18,6 @@ namespace ZALBEZO.Tests
             return Dialogs.Answer(() => new Interface().CE_DrawSectionOptions(new object[] { "0", "Sections" }, new object[] { "Standard" }, "Sections", "Standard", 0), answers);
         }
 
-        static void SetNumber(Form form, string name, double value)
-        {
-            Control box = Dialogs.Find<Control>(form, name);
-            if (box is AcNumericFBox)
-                ((AcNumericFBox)box).DoubleValue = value;
-            else
-                ((NumericTextBox)box).DoubleValue = value;
-        }
-
-        /// <summary>
-        /// The top-level items of a LISP list: numbers, "strings" and (sublists), as written.
-        /// </summary>
-        static List<string> Items(string lisp)
-        {
-            Assert.StartsWith("(", lisp);
-            Assert.EndsWith(")", lisp);
-            List<string> items = new List<string>();
-            foreach (Match m in Regex.Matches(lisp.Substring(1, lisp.Length - 2), "\"[^\"]*\"|\\([^()]*\\)|[^ ()\"]+"))
-                items.Add(m.Value);
-            return items;
-        }
-
         [Fact]
         public void AcceptingGivesTheListAndTheSettingsAreReadBack()
         {
@@ -48,14 +26,14 @@ namespace ZALBEZO.Tests
             string lisp = Open(f =>
             {
                 Dialogs.Find<ComboBox>(f, "cboSectionLayer").Text = "0";
-                SetNumber(f, "ntxbSectionHScale", 2);
-                SetNumber(f, "ntxbSectionHScaleEquals", 50);
+                Dialogs.SetNumber(f, "ntxbSectionHScale", 2);
+                Dialogs.SetNumber(f, "ntxbSectionHScaleEquals", 50);
                 Dialogs.Find<AcNumericFBox>(f, "ntxbNSectionsPerCol").IntValue = perColumn;
                 Dialogs.Find<TextBox>(f, "txbStationPrefix").Text = prefix;
                 Dialogs.Click(f, "btnAccept");
             });
 
-            List<string> items = Items(lisp);
+            List<string> items = Dialogs.Items(lisp);
             Assert.Equal(79, items.Count);
             Assert.Equal("(2 50)", items[0]);
             Assert.Equal("\"0\"", items[4]);
@@ -113,11 +91,11 @@ namespace ZALBEZO.Tests
                 {
                     foreach (string name in new[] { "ntxbVertLinesSpacing", "ntxbHorzLinesSpacing", "ntxbDistBetweenOffsetText", "ntxbDistBetweenElevationText",
                                                     "ntxbGridPaddingLeft", "ntxbGridPaddingRight", "ntxbGridPaddingTop", "ntxbGridPaddingBottom" })
-                        SetNumber(f, name, 2);
-                    SetNumber(f, "ntxbOffsetDistLeft", 40);
-                    SetNumber(f, "ntxbOffsetDistRight", 40);
+                        Dialogs.SetNumber(f, name, 2);
+                    Dialogs.SetNumber(f, "ntxbOffsetDistLeft", 40);
+                    Dialogs.SetNumber(f, "ntxbOffsetDistRight", 40);
                     foreach (string name in wrongBoxes.Split(' '))
-                        SetNumber(f, name, wrongValue);
+                        Dialogs.SetNumber(f, name, wrongValue);
                     Button accept = Dialogs.Find<Button>(f, "btnAccept");
                     // Runs after the dialog's own handler: what that left, then cancel.
                     accept.Click += (s, e) =>
@@ -130,7 +108,7 @@ namespace ZALBEZO.Tests
                 },
                 box =>
                 {
-                    shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    shown = Dialogs.MessageText(box);
                     caption = box.Text;
                     box.Close();
                 });
